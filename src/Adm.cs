@@ -550,7 +550,7 @@ namespace MsgApi
             new DriverManager().SetUpDriver(new ChromeConfig(), VersionResolveStrategy.Latest, Architecture.Arm64);
             Thread.Sleep(200);
             #region VALIDA LICENÇA
-            string reg = "";
+            string so = "";
             using (ManagementObjectSearcher objOS = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
             {
 
@@ -560,12 +560,12 @@ namespace MsgApi
                     {
                         foreach (ManagementObject instance in instances)
                         {
-                            reg = instance["Caption"].ToString() + " - " + instance["OSArchitecture"].ToString();
+                            so = instance["Caption"].ToString() + " - " + instance["OSArchitecture"].ToString();
 
                         }
                     }
 
-                label5.Text = reg;
+                label5.Text = so;
 
                 }
 

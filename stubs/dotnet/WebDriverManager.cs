@@ -1,0 +1,61 @@
+// Stand-in for the WebDriverManager library, which can't be had here: instead of downloading a
+// driver, SetUpDriver takes the chromedriver installed on this machine, copies it into
+// <working folder>/Chrome/<its version>/<architecture>/ and puts that folder first on PATH.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using WebDriverManager.DriverConfigs.Impl;
+using WebDriverManager.Helpers;
+
+namespace WebDriverManager.Helpers
+{
+    public enum Architecture { Auto, X32, X64, Arm64 }
+
+    public static class VersionResolveStrategy
+    {
+        public const string Latest = "Latest";
+    }
+}
+
+namespace WebDriverManager.DriverConfigs.Impl
+{
+    public class ChromeConfig
+    {
+        public string GetBinaryName() { return "chromedriver"; }
+    }
+}
+
+namespace WebDriverManager
+{
+    public class DriverManager
+    {
+        public string SetUpDriver(ChromeConfig config, string version, Architecture architecture)
+        {
+            string path = Environment.GetEnvironmentVariable("PATH") ?? "";
+            string installed = path.Split(Path.PathSeparator)
+                .Select(dir => Path.Combine(dir, config.GetBinaryName()))
+                .FirstOrDefault(File.Exists);
+            if (installed == null)
+                throw new FileNotFoundException("chromedriver não encontrado no PATH");
+
+            var info = new ProcessStartInfo(installed, "--version") { RedirectStandardOutput = true, UseShellExecute = false };
+            string driverVersion;
+            using (Process p = Process.Start(info))
+            {
+                // "ChromeDriver 156.0.8078.129 (...)"
+                driverVersion = p.StandardOutput.ReadToEnd().Split(' ')[1].Trim();
+                p.WaitForExit();
+            }
+
+            string folder = Path.Combine(Environment.CurrentDirectory, "Chrome", driverVersion, architecture.ToString());
+            string driver = Path.Combine(folder, config.GetBinaryName());
+            Directory.CreateDirectory(folder);
+            if (!File.Exists(driver))
+                File.Copy(installed, driver);
+            if (!path.Split(Path.PathSeparator).Contains(folder))
+                Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
+            return driver;
+        }
+    }
+}
