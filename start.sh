@@ -21,6 +21,10 @@ layout() {
 }
 [ "${1:-}" = --layout ] && { layout "$2"; exit 0; }
 
+if [ -z "${MSGAPI_NS:-}" ]; then
+  if [ "${1:-}" = test ]; then dotnet build "$here/tests/MsgApi.Tests" -nologo -v q; else dotnet build "$here/src" -nologo -v q; fi
+fi
+
 export MONO_IOMAP=all LANG=pt_BR.UTF-8
 export comspec="$here/stubs/cmd.exe" PATH="$here/stubs:$PATH"
 export http_proxy=http://127.0.0.1:8087 no_proxy=127.0.0.1,localhost
@@ -36,9 +40,11 @@ fi
 
 "$here/stubs/servers.sh"
 if [ "${1:-}" = test ]; then
-  exec dotnet test "$here/tests" -nologo
+  # The tests run as on a new install: a registry of their own, where the trial starts today.
+  MONO_REGISTRY_PATH=$(mktemp -d)
+  export MONO_REGISTRY_PATH
+  DOTNET_CLI_UI_LANGUAGE=en exec dotnet test "$here/tests/MsgApi.Tests" --no-build -nologo
 fi
-dotnet build "$here/src" -nologo -v q
 layout "$work"
 cd "$work"
 exec mono "$here/src/bin/Debug/net48/MsgApi.exe"

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MsgApi.Tests
+{
+    /// <summary>A working folder laid out by the start command, made the current directory.</summary>
+    public sealed class WorkFolder : IDisposable
+    {
+        public static readonly string Repo = FindRepo();
+        public readonly string Path;
+        private readonly string previous = Environment.CurrentDirectory;
+
+        public WorkFolder()
+        {
+            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "msgapi-" + Guid.NewGuid().ToString("N"));
+            Run("bash", "\"" + Repo + "/start.sh\" --layout \"" + Path + "\"");
+            Environment.CurrentDirectory = Path;
+        }
+
+        private static string FindRepo()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "start.sh")))
+                dir = System.IO.Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+
+        public static string Run(string file, string args)
+        {
+            var info = new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.True(p.ExitCode == 0, file + " " + args + " failed: " + output);
+                return output;
+            }
+        }
+
+        public string File(string name) { return System.IO.Path.Combine(Path, name); }
+
+        public string Read(string name) { return System.IO.File.Exists(File(name)) ? System.IO.File.ReadAllText(File(name)) : ""; }
+
+        public void Sql(string sql, params object[] values)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + File("db_cadastro.db")))
+            {
+                conn.Open();
+                using (var cmd = new SQLiteCommand(sql, conn))
+                {
+                    for (int i = 0; i < values.Length; i++)
+                        cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        public List<object[]> Rows(string sql)
+        {
+            var rows = new List<object[]>();
+            using (var conn = new SQLiteConnection("Data Source=" + File("db_cadastro.db")))
+            {
+                conn.Open();
+                using (var cmd = new SQLiteCommand(sql, conn))
+                using (var reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                    {
+                        var row = new object[reader.FieldCount];
+                        reader.GetValues(row);
+                        rows.Add(row);
+                    }
+            }
+            return rows;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = previous;
+            try { Directory.Delete(Path, true); } catch { }
+        }
+    }
+
+    /// <summary>Drives forms on a UI thread of their own and answers the boxes they open.</summary>
+    public static class Ui
+    {
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { action(); } catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        public static void Call(object form, string handler, object e = null)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(form, new[] { form, e ?? EventArgs.Empty });
+        }
+
+        /// <summary>Pumps the message loop until the condition holds, or fails after the timeout.</summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action; every modal box it opens is closed at once, and the texts it showed
+        /// (title and message) are returned in order.
+        /// </summary>
+        public static List<string> Answering(Action action)
+        {
+            var seen = new List<string>();
+            var open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (!open.Contains(f) && f.Modal)
+                    {
+                        open.Add(f);
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        seen.Add(f.Text + "|" + (text != null ? text.GetValue(f) : ""));
+                        f.Close();
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+    }
+}
