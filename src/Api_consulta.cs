@@ -109,6 +109,11 @@ namespace MsgApi
             bt_ini.Enabled = true;
         }
 
+        private void bt_sair_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void cb_final_texto_SelectedIndexChanged(object sender, EventArgs e)
         {
             string[] val = cb_final_texto.Text.Split('&');
