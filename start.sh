@@ -38,13 +38,14 @@ if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a -s "-screen 0 1280x800x24" bash "$0" "$@"
 fi
 
-"$here/stubs/servers.sh"
 if [ "${1:-}" = test ]; then
   # The tests run as on a new install: a registry of their own, where the trial starts today.
-  MONO_REGISTRY_PATH=$(mktemp -d)
-  export MONO_REGISTRY_PATH
+  MONO_REGISTRY_PATH=$(mktemp -d) MSGAPI_STANDINS=$(mktemp -d)
+  export MONO_REGISTRY_PATH MSGAPI_STANDINS
+  "$here/stubs/servers.sh" "$MSGAPI_STANDINS"
   DOTNET_CLI_UI_LANGUAGE=en exec dotnet test "$here/tests/MsgApi.Tests" --no-build -nologo
 fi
 layout "$work"
+"$here/stubs/servers.sh" "$work"
 cd "$work"
 exec mono "$here/src/bin/Debug/net48/MsgApi.exe"

@@ -498,6 +498,15 @@ namespace MsgApi
             cont_csv = 0;
             excecao = "";
             ler_arq();
+            grava_consulta();
+        }
+
+        /// <summary>
+        /// Stores one message per new appointment collected in consulta, and adds its contact and
+        /// doctor.
+        /// </summary>
+        private void grava_consulta()
+        {
             int cont = 0;
 
             for (int i = 0; i < consulta.Count; i++)
@@ -756,6 +765,9 @@ namespace MsgApi
                     // Doubling quotes keeps a name with an apostrophe inside the literal, e.g. a'b
                     // → 'a''b'.
                     object teste = pesquisa("nome='" + valores[2].Replace("'", "''") + "'");
+                    // The phone found for the name, then an empty status, follow the five report
+                    // fields, where [GERAL] cel and status read them.
+                    valores = (registro + sep_csv + teste + sep_csv).Split(sep_csv);
                     try
                     {
                         if ((valores[cel].ToString() != "") && (valores[cel].Contains("9")) && (valores[status]) != "Desmarcado")
@@ -856,6 +868,7 @@ namespace MsgApi
             {
 
             }
+            grava_consulta();
         }
 
         protected override void Dispose(bool disposing)

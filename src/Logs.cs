@@ -71,10 +71,6 @@ namespace MsgApi {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
 							}
-							if(temp[2].Contains("false")) {
-								list_log.Items.Add("✔️-"+linha+"\n\r");
-								contador++;
-							}
 						}
 						if(linha.Contains(pesqLog)&& linha.Contains(pesqLog1)) {
 							if(linha.Contains("ERRO ENVIO WEB")) {

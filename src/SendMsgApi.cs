@@ -298,6 +298,7 @@ namespace MsgApi
                
             }
 
+            Adm.dt_consulta = data_param;
             //--->> busca dados na tabela  <<--
 
             //-- Lista a Mensagen enviar
