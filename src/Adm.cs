@@ -188,7 +188,6 @@ namespace MsgApi
             try
             {
                 DataGridView gv = dgv_1;
-                gv.AutoGenerateColumns = false;
                 //autoajuste das linhas ao comprimento do texto
                 gv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
                 //borda de linhas
@@ -1139,7 +1138,7 @@ namespace MsgApi
                     string x = c.Value.ToString();
                     txt_cad_msg.Text = x.Replace("\n", "\r\n");
                     c = dgv_1[6, dgv_1.CurrentCell.RowIndex];
-                    dtp_cad_consulta.Text = (c.Value.ToString()); c = dgv_1[7, dgv_1.CurrentCell.RowIndex]; txt_cad_hora.Text = (c.Value.ToString());
+                    dtp_cad_consulta.Value = DateTime.Parse(c.Value.ToString()); c = dgv_1[7, dgv_1.CurrentCell.RowIndex]; txt_cad_hora.Text = (c.Value.ToString());
                     c = dgv_1[8, dgv_1.CurrentCell.RowIndex];
                     txt_cad_cod.Text = (c.Value.ToString());
                     c = dgv_1[11, dgv_1.CurrentCell.RowIndex];

@@ -191,7 +191,6 @@ namespace MsgApi
         private void formataGridView()
         {
             DataGridView dataGrid = dgv_agenda;
-            dataGrid.AutoGenerateColumns = false;
             dataGrid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
             dataGrid.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
             dataGrid.RowsDefaultCellStyle.BackColor = Color.White;

@@ -134,7 +134,7 @@ namespace MsgApi.Tests
         /// Runs the action; every modal box it opens is closed at once, and the texts it showed
         /// (title and message) are returned in order.
         /// </summary>
-        public static List<string> Answering(Action action)
+        public static List<string> Answering(Action action, Action<Form> look = null)
         {
             var seen = new List<string>();
             var open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -147,6 +147,7 @@ namespace MsgApi.Tests
                         open.Add(f);
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         seen.Add(f.Text + "|" + (text != null ? text.GetValue(f) : ""));
+                        look?.Invoke(f);
                         f.Close();
                     }
             };
