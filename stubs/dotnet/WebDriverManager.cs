@@ -1,6 +1,7 @@
 // Stand-in for the WebDriverManager library, which can't be had here: instead of downloading a
 // driver, SetUpDriver takes the chromedriver installed on this machine, copies it into
 // <working folder>/Chrome/<its version>/<architecture>/ and puts that folder first on PATH.
+// chromedriver starts the browser it finds beside itself: the first chromium on PATH goes there.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -33,9 +34,9 @@ namespace WebDriverManager
         public string SetUpDriver(ChromeConfig config, string version, Architecture architecture)
         {
             string path = Environment.GetEnvironmentVariable("PATH") ?? "";
-            string installed = path.Split(Path.PathSeparator)
-                .Select(dir => Path.Combine(dir, config.GetBinaryName()))
-                .FirstOrDefault(File.Exists);
+            Func<string, string> onPath = name => path.Split(Path.PathSeparator)
+                .Select(dir => Path.Combine(dir, name)).FirstOrDefault(File.Exists);
+            string installed = onPath(config.GetBinaryName());
             if (installed == null)
                 throw new FileNotFoundException("chromedriver não encontrado no PATH");
 
@@ -53,6 +54,8 @@ namespace WebDriverManager
             Directory.CreateDirectory(folder);
             if (!File.Exists(driver))
                 File.Copy(installed, driver);
+            if (onPath("chromium") != null)
+                File.Copy(onPath("chromium"), Path.Combine(folder, "chromium"), true);
             if (!path.Split(Path.PathSeparator).Contains(folder))
                 Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
             return driver;
