@@ -43,7 +43,7 @@ if [ "${1:-}" = test ]; then
   MONO_REGISTRY_PATH=$(mktemp -d) MSGAPI_STANDINS=$(mktemp -d)
   export MONO_REGISTRY_PATH MSGAPI_STANDINS
   "$here/stubs/servers.sh" "$MSGAPI_STANDINS"
-  DOTNET_CLI_UI_LANGUAGE=en exec dotnet test "$here/tests/MsgApi.Tests" --no-build -nologo
+  DOTNET_CLI_UI_LANGUAGE=en exec dotnet test "$here/tests/MsgApi.Tests" --no-build -nologo "${@:2}"
 fi
 layout "$work"
 "$here/stubs/servers.sh" "$work"

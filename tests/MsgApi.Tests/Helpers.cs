@@ -93,16 +93,31 @@ namespace MsgApi.Tests
     /// <summary>Drives forms on a UI thread of their own and answers the boxes they open.</summary>
     public static class Ui
     {
+        // One UI thread for every test: Mono's WindowsFormsSynchronizationContext posts to the
+        // first thread that used it, so awaits resume only while that thread lives.
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> work = StartThread();
+
+        private static System.Collections.Concurrent.BlockingCollection<Action> StartThread()
+        {
+            var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var thread = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return queue;
+        }
+
         public static void Run(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            using (var done = new ManualResetEventSlim())
             {
-                try { action(); } catch (Exception ex) { error = ex; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                work.Add(() =>
+                {
+                    try { action(); } catch (Exception ex) { error = ex; }
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (error != null)
                 throw new Exception(error.Message, error);
         }
