@@ -682,7 +682,7 @@ namespace MsgApi
                     // "data,hora,nome,procedimento,medico", and the GERAL indexes in
                     // bt_converte_PdfCsv_Click are applied to these five fields.
                     string[] hora = ar1[1].Split('/');
-                    Res_Consultas.Add(ar1[0] + "," + hora[0] + "," + ar1[2] + "," + ar1[3] + "," + ar1[7]);
+                    Res_Consultas.Add(ar1[0].Trim() + "," + hora[0] + "," + ar1[2] + "," + ar1[3] + "," + ar1[7]);
                 }
 
             }

@@ -149,7 +149,7 @@ namespace MsgApi.Tests
         /// Runs the action; every modal box it opens is closed at once, and the texts it showed
         /// (title and message) are returned in order.
         /// </summary>
-        public static List<string> Answering(Action action, Action<Form> look = null)
+        public static List<string> Answering(Action action, Action<Form> look = null, int untilBoxes = 0)
         {
             var seen = new List<string>();
             var open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -167,7 +167,12 @@ namespace MsgApi.Tests
                     }
             };
             timer.Start();
-            try { action(); }
+            try
+            {
+                action();
+                try { WaitFor(() => seen.Count >= untilBoxes, 60); }
+                catch (Exception) { throw new Exception("boxes seen: " + string.Join(" // ", seen)); }
+            }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
         }
