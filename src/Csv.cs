@@ -680,7 +680,7 @@ namespace MsgApi
 
                     // Only the part of the time field before the first '/' is kept. Each result is
                     // "data,hora,nome,procedimento,medico", and the GERAL indexes in
-                    // bt_converte_PdfCsv_Click are applied to these five fields.
+                    // bt_converte_PdfCsv_Click are applied to these five fields and the two it adds.
                     string[] hora = ar1[1].Split('/');
                     Res_Consultas.Add(ar1[0].Trim() + "," + hora[0] + "," + ar1[2] + "," + ar1[3] + "," + ar1[7]);
                 }
