@@ -21,21 +21,22 @@ layout() {
 }
 [ "${1:-}" = --layout ] && { layout "$2"; exit 0; }
 
-if [ -z "${MSGAPI_NS:-}" ]; then
+if [ -z "${MSGAPI_BUILT:-}" ]; then
   if [ "${1:-}" = test ]; then dotnet build "$here/tests/MsgApi.Tests" -nologo -v q; else dotnet build "$here/src" -nologo -v q; fi
+  export MSGAPI_BUILT=1
 fi
 
 export MONO_IOMAP=all LANG=pt_BR.UTF-8
 export comspec="$here/stubs/cmd.exe" PATH="$here/stubs:$PATH"
 export http_proxy=http://127.0.0.1:8087 no_proxy=127.0.0.1,localhost
 
+if [ -z "${DISPLAY:-}" ]; then
+  exec xvfb-run -a -s "-screen 0 1280x800x24" bash "$0" "$@"
+fi
 # Inside its own process namespace the program sees, and ends, only its own node processes.
 if [ -z "${MSGAPI_NS:-}" ]; then
   export MSGAPI_NS=1
   exec unshare --pid --fork --mount-proc bash "$0" "$@"
-fi
-if [ -z "${DISPLAY:-}" ]; then
-  exec xvfb-run -a -s "-screen 0 1280x800x24" bash "$0" "$@"
 fi
 
 if [ "${1:-}" = test ]; then
