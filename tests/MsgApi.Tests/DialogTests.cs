@@ -8,7 +8,7 @@ namespace MsgApi.Tests
 {
     public class DialogTests
     {
-        private static void Click(DataGridView grid, Form form, string handler, int row)
+        private static void Click(Form form, string handler, int row)
         {
             Ui.Call(form, handler, new DataGridViewCellEventArgs(1, row));
         }
@@ -36,12 +36,11 @@ namespace MsgApi.Tests
                     Ui.Get<TextBox>(form, "txt_descri").Text = "Retorno";
                     Ui.Get<TextBox>(form, "txt_mensagem").Text = "Traga\r\nseus exames.";
                     Ui.Call(form, "bt_gravar_Click");
-                    var grid = Ui.Get<DataGridView>(form, "dgv_msg");
-                    Assert.Equal(3, grid.Rows.Count);
-                    Click(grid, form, "dgv_msg_CellClick", 0);
+                    Assert.Equal(3, Ui.Get<DataGridView>(form, "dgv_msg").Rows.Count);
+                    Click(form, "dgv_msg_CellClick", 0);
                     Ui.Get<TextBox>(form, "txt_descri").Text = "Aviso";
                     Ui.Call(form, "bt_edite_Click");
-                    Click(grid, form, "dgv_msg_CellClick", 1);
+                    Click(form, "dgv_msg_CellClick", 1);
                     Ui.Call(form, "bt_delete_Click");
                 }, adm =>
                 {
@@ -79,12 +78,11 @@ namespace MsgApi.Tests
                         Ui.Get<TextBox>(form, "txt_celular").Text = "11912345678";
                         Ui.Call(form, "bt_gravar_Click");
                     }
-                    var grid = Ui.Get<DataGridView>(form, "dgv_medicos");
-                    Click(grid, form, "dgv_medicos_CellClick", 1);
+                    Click(form, "dgv_medicos_CellClick", 1);
                     Ui.Get<TextBox>(form, "txt_nome").Text = "dra luz melo";
                     Ui.Call(form, "bt_edite_Click");
                     Ui.Get<TextBox>(form, "txt_nome").Text = "dr novo";
-                    Click(grid, form, "dgv_medicos_CellClick", 0);
+                    Click(form, "dgv_medicos_CellClick", 0);
                     Ui.Call(form, "bt_delete_Click");
                     Ui.Get<TextBox>(form, "txt_nome").Text = " ";
                     Assert.Contains("Preencha o Campo Nome", Assert.Single(Ui.Answering(() => Ui.Call(form, "bt_gravar_Click"))));

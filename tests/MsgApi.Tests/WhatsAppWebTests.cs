@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,7 +15,7 @@ namespace MsgApi.Tests
             return File.Exists(file) ? File.ReadAllText(file) : "";
         }
 
-        private static void Send(Action<WorkFolder> seed, Action<Adm> choose, Action<WorkFolder, Adm, string, List> check)
+        private static void Send(Action<WorkFolder> seed, Action<Adm> choose, Action<WorkFolder, Adm, string, List<string>> check)
         {
             using (var w = new WorkFolder())
             {
@@ -28,15 +29,10 @@ namespace MsgApi.Tests
                         Ui.Get<DateTimePicker>(adm, "dpt_wat_consulta").Value = new DateTime(2027, 6, 1);
                         choose(adm);
                         var boxes = Ui.Answering(() => Ui.Call(adm, "bt_enviar_whatsap_Click"));
-                        check(w, adm, Record().Substring(before.Length), new List(boxes));
+                        check(w, adm, Record().Substring(before.Length), boxes);
                     }
                 });
             }
-        }
-
-        public class List : System.Collections.Generic.List<string>
-        {
-            public List(System.Collections.Generic.IEnumerable<string> items) : base(items) { }
         }
 
         private static void Add(WorkFolder w, string nome, string celular, string medico)
