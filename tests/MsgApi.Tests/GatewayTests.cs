@@ -118,7 +118,7 @@ namespace MsgApi.Tests
             Ui.WaitFor(() => Ui.Get<Button>(form, "bt_env_msg").Enabled, 120);
         }
 
-        private string[] Status(string nome = null)
+        private string[] Status()
         {
             return w.Rows("SELECT nome || ' ' || status FROM paciente ORDER BY nome").Select(r => (string)r[0]).ToArray();
         }
