@@ -621,13 +621,13 @@ namespace MsgApi
             string[] linha = file.Split('\r');
             List<string> nova = new List<string>();
 
-            // Nothing before the first header line is kept. Later copies of the header are
-            // dropped, and every other line after it is collected.
+            // Nothing before the first header line is kept. Later copies of the header and blank
+            // lines are dropped, and every other line after it is collected.
             foreach (string dados in linha)
             {
                 if (inicio == true)
                 {
-                    if (!dados.Contains("Data,Horário,Nome Paciente,Procedimento,Situação,Convênio,Sala,Médico"))
+                    if (!dados.Contains("Data,Horário,Nome Paciente,Procedimento,Situação,Convênio,Sala,Médico") && dados != " ")
                     {
                         nova.Add(dados);
 

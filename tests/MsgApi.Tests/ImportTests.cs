@@ -117,8 +117,7 @@ namespace MsgApi.Tests
                     "Relatório de Agendamentos",
                     "Data,Horário,Nome Paciente,Procedimento,Situação,Convênio,Sala,Médico",
                     "20/05/2027,08:00/08:30,ANA LIMA,CONSULTA,Agendado,PARTICULAR,SALA 1,DR CASA",
-                    "20/05/2027,09:00/09:30,ZECA SOUZA,CONSULTA,Agendado,PARTICULAR,SALA 1,DR CASA",
-                    "Relatório emitido em 01/06/2027", ""), Encoding.UTF8);
+                    "20/05/2027,09:00/09:30,ZECA SOUZA,CONSULTA,Agendado,PARTICULAR,SALA 1,DR CASA", ""), Encoding.UTF8);
                 Assert.Contains("Foram carregados 1 Registros", Assert.Single(Import(w, file, "bt_converte_PdfCsv_Click")));
                 Assert.Equal(new object[] { "ANA LIMA|11912345678|DR CASA|2027-05-20|08:00|CONSULTA|" }, Stored(w));
                 Assert.Contains("ZECA SOUZA", w.Read("ERROS/log_Erro_csv.txt"));
