@@ -40,9 +40,10 @@ if [ -z "${MSGAPI_NS:-}" ]; then
 fi
 
 if [ "${1:-}" = test ]; then
-  # The tests run as on a new install: a registry of their own, where the trial starts today.
-  MONO_REGISTRY_PATH=$(mktemp -d) MSGAPI_STANDINS=$(mktemp -d)
-  export MONO_REGISTRY_PATH MSGAPI_STANDINS
+  # The tests run as on a new install: a registry of their own, where the trial starts today,
+  # and trusted roots of their own.
+  MONO_REGISTRY_PATH=$(mktemp -d) MSGAPI_STANDINS=$(mktemp -d) XDG_CONFIG_HOME=$(mktemp -d)
+  export MONO_REGISTRY_PATH MSGAPI_STANDINS XDG_CONFIG_HOME
   "$here/stubs/servers.sh" "$MSGAPI_STANDINS"
   DOTNET_CLI_UI_LANGUAGE=en exec dotnet test "$here/tests/MsgApi.Tests" --no-build -nologo "${@:2}"
 fi

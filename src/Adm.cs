@@ -19,6 +19,7 @@ using WebDriverManager.Helpers;
 using WebDriverManager.DriverConfigs.Impl;
 using RestSharp;
 using System.Threading;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Text;
 using RestSharp.Serializers;
@@ -546,7 +547,7 @@ namespace MsgApi
                 bt_enviar_whatsap.Enabled = true;
             }
             #endregion
-            new DriverManager().SetUpDriver(new ChromeConfig(), VersionResolveStrategy.Latest, Architecture.Arm64);
+            new DriverManager().SetUpDriver(new ChromeConfig(), VersionResolveStrategy.MatchingBrowser);
             Thread.Sleep(200);
             #region VALIDA LICENÇA
             string so = "";
@@ -591,6 +592,7 @@ namespace MsgApi
 
             }
             sqlreaderq.Close();
+            dbcon.Close();
 
             strConn = "Data Source=" + Environment.CurrentDirectory + "\\db_cadastro.db";
             CarregaListBox();
@@ -968,7 +970,7 @@ namespace MsgApi
                 if (cols[0] == ID_msg)
                 {
                    
-                    txt_cad_msg.Text = cols[1];
+                    txt_cad_msg.Text = lines.Substring(cols[0].Length + 1);
                 }
             }
             ckb_cad_data_msg.Checked = false; ckb_cad_medico_msg.Checked = false; ckb_cad_cod.Checked = false; ckb_nome_paciente.Checked = false;
@@ -987,7 +989,7 @@ namespace MsgApi
                 var cols = lines.Split('&');
                 if (cols[0] == id_msg)
                 {
-                    txt_cad_msg.Text = xx + "\r\n " + cols[1];
+                    txt_cad_msg.Text = xx + "\r\n " + lines.Substring(cols[0].Length + 1);
                 }
 
             }
@@ -1170,7 +1172,7 @@ namespace MsgApi
             bt_config.BackColor = Color.CornflowerBlue;
             Configuracao janela = new Configuracao();
             janela.ShowDialog();
-            cb_msg.Items.Clear(); cb_cad_medico.Items.Clear(); cb_pesq_medico.Items.Clear(); cb_cad_fim_msg.Items.Clear();
+            cb_msg.Items.Clear(); cb_cad_medico.Items.Clear(); cb_pesq_medico.Items.Clear(); cb_cad_fim_msg.Items.Clear(); cb_ini_wat_medico.Items.Clear();
             if (!env)
             {
                 bt_env_Api.Enabled = true;
@@ -1190,7 +1192,7 @@ namespace MsgApi
             bt_msg.BackColor = Color.CornflowerBlue;
             Mensagens mensa = new Mensagens();
             mensa.ShowDialog();
-            cb_msg.Items.Clear(); cb_cad_medico.Items.Clear(); cb_pesq_medico.Items.Clear(); cb_cad_fim_msg.Items.Clear();
+            cb_msg.Items.Clear(); cb_cad_medico.Items.Clear(); cb_pesq_medico.Items.Clear(); cb_cad_fim_msg.Items.Clear(); cb_ini_wat_medico.Items.Clear();
             SQLiteConnection dbcon = new SQLiteConnection("Data Source=" + Environment.CurrentDirectory + "\\db_cadastro.db");
 
             string selectrows = "SELECT * from mensagens";
@@ -1204,6 +1206,7 @@ namespace MsgApi
                 comb.Add(sqlreaderq["id"]?.ToString() + "&" + sqlreaderq["mensagem"].ToString());
             }
             sqlreaderq.Close();
+            dbcon.Close();
             CarregaListBox();
             bt_msg.BackColor = Color.FromArgb(45, 54, 76);
         }
@@ -1213,7 +1216,7 @@ namespace MsgApi
             bt_medico.BackColor = Color.CornflowerBlue;
             Medicos medica = new Medicos();
             medica.ShowDialog();
-            cb_msg.Items.Clear(); cb_cad_medico.Items.Clear(); cb_pesq_medico.Items.Clear(); cb_cad_fim_msg.Items.Clear();
+            cb_msg.Items.Clear(); cb_cad_medico.Items.Clear(); cb_pesq_medico.Items.Clear(); cb_cad_fim_msg.Items.Clear(); cb_ini_wat_medico.Items.Clear();
             CarregaListBox();
             bt_medico.BackColor = Color.FromArgb(45, 54, 76);
         }
@@ -1241,7 +1244,7 @@ namespace MsgApi
             {
                 BeginInvoke(new Action(() =>
                 {
-                    txt_cad_msg.Text = ms + "\n\r🖥. *Procedimento:* " + txt_Procedimento.Text;
+                    txt_cad_msg.Text = ms + "\r\n🖥. *Procedimento:* " + txt_Procedimento.Text;
                 }));
             }
         }
@@ -1313,7 +1316,7 @@ namespace MsgApi
 
         private void bt_update_Click(object sender, EventArgs e)
         {
-            AutoUpdaterDotNET.AutoUpdater.Start("http://updates.example/updates/MsgApi/update_MsgApiWeb.xml");
+            AutoUpdaterDotNET.AutoUpdater.Start("https://updates.example/updates/MsgApi/update_MsgApiWeb.xml");
         }
 
         private async void bt_termo_Click(object sender, EventArgs e)// Termo licenca
@@ -1386,7 +1389,7 @@ namespace MsgApi
                     try // verifica se o  WATSAPP existe
                     {
                         list_env_web.Invoke(new Action(() => list_env_web.Items.Add("Iniciando\n\n")));
-                        list_env_web.Items.Add("Iniciando WEB\n\n");
+                        list_env_web.Invoke(new Action(() => list_env_web.Items.Add("Iniciando WEB\n\n")));
                         OpenQA.Selenium.Support.UI.WebDriverWait wait1 = new OpenQA.Selenium.Support.UI.WebDriverWait(n_driver, TimeSpan.FromSeconds(120));
                         OpenQA.Selenium.IWebElement _elem2 = wait1.Until(n_driver =>
                         {
@@ -1397,7 +1400,7 @@ namespace MsgApi
 
                     catch
                     {
-                        list_env_web.Items.Add("ERRO em pagina WEB\n\n");
+                        list_env_web.Invoke(new Action(() => list_env_web.Items.Add("ERRO em pagina WEB\n\n")));
                         n_driver.Quit();
                        
                         return;
@@ -1471,9 +1474,16 @@ namespace MsgApi
                                 {
                                     erro.WriteLine("[" + today.ToString() + "] " + id + "->" + dado_msg[0].Substring(2) + "->OK ENVIO WEB");
                                 }
-                                list_env_web.Items.Add("✔️ 📱 - [" + today.ToString() + "] " + dado_msg[0] + "\n\n");
+                                list_env_web.Invoke(new Action(() => list_env_web.Items.Add("✔️ 📱 - [" + today.ToString() + "] " + dado_msg[0] + "\n\n")));
                             }
-                            catch { }
+                            catch
+                            {
+                                using (StreamWriter erro = new StreamWriter(Environment.CurrentDirectory + "\\ERROS\\log_erro_msg.txt", true))
+                                {
+                                    erro.WriteLine("[" + today.ToString() + "] " + id + "->" + dado_msg[0] + "->ERRO ENVIO WEB");
+                                }
+                                list_env_web.Invoke(new Action(() => list_env_web.Items.Add("❌ 📵 -[" + today.ToString() + "]  Não Existe Bloqueado -" + dado_msg[0] + "\n\n")));
+                            }
                         }
                         Random random = new Random();
                         int numero = random.Next(0, 8);
@@ -1493,7 +1503,7 @@ namespace MsgApi
                 }
                 else
                 {
-                    MessageBox.Show("Sem dados para Envio", "INFORMAÇÂO", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    Invoke(new Action(() => MessageBox.Show("Sem dados para Envio", "INFORMAÇÂO", MessageBoxButtons.OK, MessageBoxIcon.Hand)));
                     if (n_driver != null)
                     {
                         n_driver.Quit();
@@ -1502,7 +1512,7 @@ namespace MsgApi
             }
             catch (Exception erro)
             {
-                MessageBox.Show("ERRO NO ENVIO >>" +erro.Message.ToString(), "INFORMAÇÂO", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Invoke(new Action(() => MessageBox.Show("ERRO NO ENVIO >>" +erro.Message.ToString(), "INFORMAÇÂO", MessageBoxButtons.OK, MessageBoxIcon.Hand)));
             }
             try
             {
@@ -1530,7 +1540,7 @@ namespace MsgApi
                     string data_consulta = l_d[2] + "-" + l_d[1] + "-" + l_d[0];
                     string medico = cb_ini_wat_medico.Text.Replace("'", "''");
                     string dado = "d_consulta='" + data_consulta + "' AND medico='" + medico + "'";
-                    inicia_env(dado, data_consulta);
+                    await Task.Run(() => inicia_env(dado, data_consulta));
                     dgv_1.DataSource = GetData(data_consulta);
                     dgv_1.Visible = true;
                     formataGridView();
@@ -1547,14 +1557,14 @@ namespace MsgApi
                 string[] l_d = _data.Split('/');
                 string data_consulta = l_d[2] + "-" + l_d[1] + "-" + l_d[0];
                 string dado = "d_consulta='" + data_consulta + "'";
-                inicia_env(dado, data_consulta);
+                await Task.Run(() => inicia_env(dado, data_consulta));
                 sql_p = " d_consulta='" + data_consulta + "' AND status='0' "; 
                 dgv_1.DataSource = GetData(data_consulta);                
                 dgv_1.Visible = true;
                 formataGridView();
 
             }
-            Thread.Sleep(3000);
+            await Task.Delay(3000);
             bt_enviar_whatsap.Enabled = true;
             list_env_web.Visible = false;
             list_env_web.Items.Clear();

@@ -27,12 +27,13 @@ namespace MsgApi
         }
 
         /// <summary>
-        /// Each call opens a new connection and replaces the one held in the static field.
+        /// Each call closes the connection held in the static field and opens a new one in its place.
         /// </summary>
         private static SQLiteConnection DbConnection()
         {
             // The database path is resolved against the process's current directory on every call,
             // not against the executable's folder.
+            sqliteConnection?.Dispose();
             sqliteConnection = new SQLiteConnection("Data Source=" + Environment.CurrentDirectory + "\\db_cadastro.db");
             sqliteConnection.Open();
             return sqliteConnection;

@@ -134,10 +134,10 @@ namespace MsgApi
                
                     if (situacao == "A CONFIRMAR" || situacao == "PACIENTE FALTOU") {
                         // The mobile field is preferred; the general phone field is used only when
-                        // the mobile is an empty string.
+                        // the mobile is empty or absent.
                         string teste = code.telefoneCelular;
                        
-                        if (teste != "")
+                        if (!string.IsNullOrEmpty(teste))
                         {
                             cel = Regex.Replace(teste, @"[^0-9]", String.Empty);
                             teste = code.nomePaciente;
@@ -187,7 +187,7 @@ namespace MsgApi
                         {
                             cel = "";
                             teste = code.telefone;
-                            if (teste != "")
+                            if (!string.IsNullOrEmpty(teste))
                             {
                                 cel = Regex.Replace(teste, @"[^0-9]", String.Empty);
                             }
@@ -224,9 +224,10 @@ namespace MsgApi
                     }
                     else
                     {
-                        // For rows in any other situation, cel and nome_pac still hold values from
-                        // the previous accepted row, so the logged phone and name belong to that
-                        // row rather than to this one.
+                        // For rows in any other situation, the phone and name logged are this
+                        // row's own.
+                        cel = code.telefoneCelular;
+                        nome_pac = code.nomePaciente;
                         listB_erros.Items.Add(code.dataString + "," + code.horaInicialString + "," + cel + "," + nome_pac + "," + code.nomeMedico);
                         using (StreamWriter writer = new StreamWriter(Environment.CurrentDirectory + @"\ERROS\log_Erro_POST.txt", true))
                         {
@@ -281,7 +282,7 @@ namespace MsgApi
                        
                         // Date, time and doctor lines are added only in confirmation mode;
                         // missed-appointment messages carry only the opening and closing text.
-                        msg_1 = msg_1 + "\n📆. *Data:* " + data_cons + " às" + hora + " Horas \n";
+                        msg_1 = msg_1 + "\n📆. *Data:* " + data_cons + " às " + hora.Trim() + " Horas \n";
                         msg_1 = msg_1 + "🩺 *Médico* " + medico + "\n";
                         
                         if (ckb_procedimento.Checked)

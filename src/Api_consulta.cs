@@ -59,6 +59,12 @@ namespace MsgApi
       
             try
             {
+                http_ler = System.Environment.CurrentDirectory + "\\campos.conf";
+                // Read from section API of campos.conf in the same working directory, before the
+                // template rows, so a database error does not leave them unset.
+                http = Adm.ReadINI("API", "http", http_ler);
+                post_login = Adm.ReadINI("API", "post_login", http_ler);
+                txt_login.Text = Adm.Token;
                 cnx.Open();
                 SQLiteDataReader reader = comando.ExecuteReader();
                 while (reader.Read())
@@ -67,8 +73,8 @@ namespace MsgApi
                     // part before it as the key into mensagem.
                     cb_mensagem.Items.Add(reader["id"]?.ToString() + '&' + reader["descri"].ToString());
                     cb_final_texto.Items.Add(reader["id"]?.ToString() + '&' + reader["descri"].ToString());
-                    // Convert.ToInt32 throws on a non-numeric id. The empty catch below then stops
-                    // loading, so later rows and the settings are skipped.
+                    // Convert.ToInt32 throws on a non-numeric id. The catch below then stops loading
+                    // and says so.
                     int val = Convert.ToInt32(reader["id"].ToString());
                     // Kept in the same "id&text" form as the list items, so lookup is by matching
                     // the id before the first '&'.
@@ -76,16 +82,11 @@ namespace MsgApi
                 }
                 reader.Close();
                 cnx.Close();
-
-                http_ler = System.Environment.CurrentDirectory + "\\campos.conf";
-                // Read from section API of campos.conf in the same working directory. The address
-                // is read only after the template rows load without error.
-                http = Adm.ReadINI("API", "http", http_ler);
-                post_login = Adm.ReadINI("API", "post_login", http_ler);
-                txt_login.Text = Adm.Token;
             }
             catch
             {
+                MessageBox.Show("Erro na leitura das configurações do Banco de Dados\rDesinstale o software e reinstale", "ERRO FATAL",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -94,14 +95,14 @@ namespace MsgApi
             string[] val = cb_mensagem.Text.Split('&');
             id_msg = val[0];
 
-            // Takes the text after the first '&' only, so a stored message containing '&' is cut
-            // short. If several entries share the id, the last one read wins.
+            // Takes the whole text after the first '&'. If several entries share the id, the last
+            // one read wins.
             foreach (string mens in mensagem)
             {
                 string[] mensagem = mens.Split('&');
                 if (mensagem[0] == id_msg)
                 {
-                    msg = mensagem[1];
+                    msg = mens.Substring(mensagem[0].Length + 1);
                 }
             }
             // Enabled only once a main message is chosen. msg keeps its previous value if no
@@ -124,7 +125,7 @@ namespace MsgApi
                 string[] mensagem = mens.Split('&');
                 if (mensagem[0] == id_fim_msg)
                 {
-                    msg_final = mensagem[1];
+                    msg_final = mens.Substring(mensagem[0].Length + 1);
                 }
             }
         }

@@ -17,8 +17,9 @@ namespace MsgApi
         static SQLiteConnection DbConnection()
         {
             // The file path is built from the current directory at call time, so a changed working
-            // directory opens a different database file. Every call opens a new connection and
-            // replaces the one held in sql_con.
+            // directory opens a different database file. Every call closes the connection held in
+            // sql_con and opens a new one in its place.
+            sql_con?.Dispose();
             sql_con = new SQLiteConnection("Data Source=" + Environment.CurrentDirectory + @"\db_cadastro.db");
             sql_con.Open();
             return sql_con;
@@ -51,8 +52,8 @@ namespace MsgApi
                 {
                     
                     cmd.CommandText = "INSERT INTO paciente(nome,celular,medico,procedimento,msg,d_consulta,hora,cod,id_msg ) values (@Nome,@Cel,@Med,@proc,@Msg,@D_cons,@H_cons,@Cod,@ID_msg)";
-                    // Trim throws on a null argument. The empty catch below then drops the row
-                    // with no signal to the caller.
+                    // Trim throws on a null argument, and the catch below passes that on to the
+                    // caller.
                     cmd.Parameters.AddWithValue("@Nome", nome.Trim());
                     cmd.Parameters.AddWithValue("@Cel", cel.Trim());
                     // The doctor is stored upper-cased and trimmed. Validar and Valida_Consulta
@@ -70,8 +71,9 @@ namespace MsgApi
                     cmd.Dispose();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                throw ex;
             }
         }
 

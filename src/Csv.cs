@@ -28,8 +28,7 @@ namespace MsgApi
         public ArrayList consulta = new ArrayList();
 
         /// <summary>
-        /// Entries are "id&amp;mensagem". The lookups keep only the text between the first and
-        /// second '&amp;', so template text must not contain '&amp;'.
+        /// Entries are "id&amp;mensagem". The lookups keep the text after the first '&amp;'.
         /// </summary>
         public ArrayList mensagem = new ArrayList();
 
@@ -100,6 +99,8 @@ namespace MsgApi
             }
             catch
             {
+                MessageBox.Show("Erro na leitura das configurações do Banco de Dados\rDesinstale o software e reinstale", "ERRO FATAL",
+                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -113,7 +114,7 @@ namespace MsgApi
                 string[] strArray2 = str1.Split('&');
                 if (strArray2[0] == id_msg)
                 {
-                    msg = strArray2[1];
+                    msg = str1.Substring(strArray2[0].Length + 1);
                 }
             }
             bt_ini.Enabled = true;
@@ -144,7 +145,7 @@ namespace MsgApi
                 string[] strArray2 = str1.Split('&');
                 if (strArray2[0] == id_fim_msg)
                 {
-                    msg_final = strArray2[1];
+                    msg_final = str1.Substring(strArray2[0].Length + 1);
                 }
             }
         }
@@ -389,8 +390,8 @@ namespace MsgApi
 
                         str_hora = plan.Cell($"{hora_col_}{linha}").Value.ToString();
                         // Takes characters 10 to 15, which assumes cell text like "dd/MM/yyyy
-                        // hh:mm:ss" and yields " hh:mm" with a leading space. That is why the date
-                        // line in bt_ini_Click has no space after "às".
+                        // hh:mm:ss" and yields " hh:mm" with a leading space, which the date line in
+                        // grava_consulta trims.
                         str_hora = str_hora.Substring(10, 6);
                         str_nome = plan.Cell($"{nome_}{linha}").Value.ToString();
                        
@@ -550,7 +551,7 @@ namespace MsgApi
                     str_data = dataconsulta.Split('-');
                     data_val = str_data[2] + "/" + str_data[1] + "/" + str_data[0];
 
-                    _Variaveis_exames = _Variaveis_exames + "\n🗓. *Data:* " + data_val + " às" + hora + " Horas \n";
+                    _Variaveis_exames = _Variaveis_exames + "\n🗓. *Data:* " + data_val + " às " + hora.Trim() + " Horas \n";
 
                     // When medico equals the configured excecao text, the line is labelled "Exame"
                     // instead of "Médico".
@@ -611,6 +612,8 @@ namespace MsgApi
 
         private void Ler_Pdf_csv()
         {
+            // A new conversion starts from nothing: earlier rows are not processed again.
+            Res_Consultas.Clear(); consulta.Clear();
             string file = File.ReadAllText(txt_file.Text);
             // Newlines inside quoted cells become spaces and rows are split on '\r' only. A file
             // with bare LF line ends therefore arrives here as a single line.
@@ -656,10 +659,11 @@ namespace MsgApi
                 {
                     v2 = nova[i + 1];
 
-                    // A line shorter than 25 characters that follows a row is treated as a wrapped
-                    // continuation, and its third field is appended to that row's patient name.
-                    // Lines of 25 to 45 characters are neither appended nor kept as rows.
-                    if (v2.Length < 25)
+                    // A line shorter than 25 characters, with a third field, that follows a row is
+                    // treated as a wrapped continuation, and that field is appended to the row's
+                    // patient name. Lines of 25 to 45 characters, and rows of fewer than eight
+                    // fields, are neither appended nor kept as rows.
+                    if (v2.Length < 25 && v2.Split(',').Length > 2)
                     {
 
                         arrayNova = v2.Split(',');
@@ -667,7 +671,7 @@ namespace MsgApi
 
                     }
                 }
-                if (v1.Length > 45)
+                if (v1.Length > 45 && v1.Split(',').Length > 7)
                 {
                     string[] ar1 = null;
 
@@ -691,10 +695,11 @@ namespace MsgApi
 
 
         /// <summary>
-        /// Opens a new connection on each call, and the static field holds only the latest one.
+        /// Opens a new connection on each call and closes the one before, held in the static field.
         /// </summary>
         private static SQLiteConnection DbConnection()
         {
+            sqliteConnection?.Dispose();
             sqliteConnection = new SQLiteConnection("Data Source=" + Environment.CurrentDirectory + @"\db_cadastro.db");
             sqliteConnection.Open();
             return sqliteConnection;

@@ -140,10 +140,10 @@ namespace MsgApi {
 					StreamReader arq;
 					string caminhoLog=Environment.CurrentDirectory+"\\retorno.txt";
 					arq=File.OpenText(caminhoLog);
+					list_log.Items.Add("******DATA/HORA*****CELULAR**RESPOSTA*********************************");
 					while(!arq.EndOfStream) {
 						string linha=arq.ReadLine();
 						string[] temp=linha.Split(' ');
-						list_log.Items.Add("******DATA/HORA*****CELULAR**RESPOSTA*********************************");
 						if(linha.Contains(pesqLog)) {
 							if(linha.Contains(pesqLog1)) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");

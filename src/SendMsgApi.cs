@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Linq;
@@ -82,7 +83,8 @@ namespace MsgApi
         {
             try
             {
-                string caminho = Environment.CurrentDirectory + @"\API\start.js ";
+                // Quoted, so a working folder with a space in its path stays one argument.
+                string caminho = "\"" + Environment.CurrentDirectory + @"\API\start.js"" ";
                 Process myProcess = new Process();
                 myProcess.StartInfo.FileName = "cmd.exe";
                 // /C makes the console close when node exits.
@@ -192,20 +194,18 @@ namespace MsgApi
             }
 
             // Waits 30 s for the gateway to come up, then polls up to 8 times at 8 s intervals, so
-            // about 94 s at most before giving up.
-            Thread.Sleep(30000);
+            // about 94 s at most before giving up. The waits are awaited, so the window still answers.
+            await Task.Delay(30000);
             string res =  "UNCONECTED";
             //Validar Pareamento com API
 
-            try
-            {
                 int cont = 0;
-                // The loop ends on "CONNECTED", after the 8th poll, or on any exception (such as
-                // unparsable content), which the empty catch swallows and leaves res at its last
-                // value.
+                // The loop ends on "CONNECTED" or after the 8th poll. A poll that fails (no answer
+                // yet, or unparsable content) is swallowed and leaves res at its last value.
                 while (res != "CONNECTED") 
                 {
-
+                    try
+                    {
                     var options = new RestClientOptions("http://localhost:3000")
                     {
                         MaxTimeout = -1,
@@ -218,8 +218,11 @@ namespace MsgApi
                     dynamic data = JsonConvert.DeserializeObject(response.Content);
                     // Access the message property
                     res = data.message;
-                   
-                    Thread.Sleep(8000);
+                    }
+                    catch
+                    {
+                    }
+                    await Task.Delay(8000);
                     cont++;
                     if (cont>=8)
                     {
@@ -228,12 +231,6 @@ namespace MsgApi
 
                 }
                 
-                
-            }
-            catch
-            {
-
-            }
             
             if (res == "CONNECTED")
             {
@@ -355,11 +352,11 @@ namespace MsgApi
                     string phone =  tel;
                     string texto = dado_msg[1].ToString();
                     string Id = dado_msg[3];
-                    // Newlines become literal \n escapes so the hand-built JSON body keeps them
-                    // inside the string.
-                    string output = texto.Replace("\n", "\\n");
+                    // The text becomes a JSON string literal, quotes, backslashes and line breaks
+                    // escaped, so the hand-built body stays valid.
+                    string output = JsonConvert.ToString(texto);
 
-                        Thread.Sleep(2000);
+                        await Task.Delay(2000);
 
                     var options = new RestClientOptions("http://localhost:3000")
                     {
@@ -373,7 +370,7 @@ namespace MsgApi
 
                     var body = @"{
 	  ""telnumber"": """ + tel + @""",
-		""message"": """ + output + @"""
+		""message"": " + output + @"
 	}";
                     
 
@@ -436,7 +433,7 @@ namespace MsgApi
                     int qtd = rnd.Next(0, 8);
                     int[] delay_array = new int[] { 3200, 4500, 5700, 6500, 7600, 8300, 9000, 10800 };
                     int delay = delay_array[qtd];
-                    Thread.Sleep(delay);
+                    await Task.Delay(delay);
                     
                     contador++;
 
@@ -445,14 +442,14 @@ namespace MsgApi
                     // the pauses come after the 20th and the 40th attempt.
                     if(contador >= 20 && cont < tot_env)
                     {
-                        Thread.Sleep(120000);
+                        await Task.Delay(120000);
                         contador = 0;
                     }
                     // cont counts only accepted sends. At 200 the run waits 2 minutes and stops,
                     // and the summary below is then added a second time.
                     if (cont >= 200)
                     {
-                        Thread.Sleep(120000);
+                        await Task.Delay(120000);
                         list_env.Items.Add("\n\r");
                         list_env.Items.Add("--------------------------------------------------------------------------------------------");
                         list_env.Items.Add("\n\r");
@@ -564,8 +561,6 @@ namespace MsgApi
                     {
                         msg01 = le2["mensagem"].ToString();
                         ok = true;
-                        // Counts rows found for the chosen message id, not recipients.
-                        this.tot_env_geral++;
                     }
                     le2.Close();
                     //Busca Paciente no BD
@@ -579,6 +574,8 @@ namespace MsgApi
                         // shifts it.
                         this.watsap_msg_geral.Add(le1["celular"].ToString() + "?" + le1["nome"].ToString() + "?" + msg01);
                         ok = true;
+                        // Counts recipients, the bound of the broadcast's pauses.
+                        this.tot_env_geral++;
 
                     }
                     le1.Close();
@@ -627,10 +624,11 @@ namespace MsgApi
                     string phone = tel;
                     string texto = dado_msg[2].ToString();
                     string nome = dado_msg[1];
-                    // Broadcasts use \n\r escapes where reminders use \n.
-                    string output = texto.Replace("\n", "\\n\\r");
+                    // Broadcasts turn each \n into \n\r where reminders keep \n; the text becomes a
+                    // JSON string literal, so the hand-built body stays valid.
+                    string output = JsonConvert.ToString(texto.Replace("\n", "\n\r"));
 
-                    Thread.Sleep(2000);
+                    await Task.Delay(2000);
 
                     var options = new RestClientOptions("http://localhost:3000")
                     {
@@ -644,7 +642,7 @@ namespace MsgApi
 
                     var body = @"{
 	  ""telnumber"": """ + tel + @""",
-		""message"": """ + output + @"""
+		""message"": " + output + @"
 	}";
 
 
@@ -692,18 +690,18 @@ namespace MsgApi
                     int qtd = rnd.Next(0, 8);
                     int[] delay_array = new int[] { 3200, 4500, 5700, 6500, 7600, 8300, 9000, 10800 };
                     int delay = delay_array[qtd];
-                    Thread.Sleep(delay);
+                    await Task.Delay(delay);
 
                     contador++;
 
                     if (contador >= 20 && cont < tot_env_geral)
                     {
-                        Thread.Sleep(120000);
+                        await Task.Delay(120000);
                         contador = 0;
                     }
                     if (cont >= 200)
                     {
-                        Thread.Sleep(120000);
+                        await Task.Delay(120000);
                         list_env.Items.Add("\n\r");
                         list_env.Items.Add("--------------------------------------------------------------------------------------------");
                         list_env.Items.Add("\n\r");

@@ -2,6 +2,7 @@
 // driver, SetUpDriver takes the chromedriver installed on this machine, copies it into
 // <working folder>/Chrome/<its version>/<architecture>/ and puts that folder first on PATH.
 // chromedriver starts the browser it finds beside itself: the first chromium on PATH goes there.
+// Debian's chromedriver is the one built for the installed chromium, so it matches the browser.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -11,11 +12,11 @@ using WebDriverManager.Helpers;
 
 namespace WebDriverManager.Helpers
 {
-    public enum Architecture { Auto, X32, X64, Arm64 }
+    public enum Architecture { Auto, X32, X64 }
 
     public static class VersionResolveStrategy
     {
-        public const string Latest = "Latest";
+        public const string MatchingBrowser = "MatchingBrowser";
     }
 }
 
@@ -31,8 +32,10 @@ namespace WebDriverManager
 {
     public class DriverManager
     {
-        public string SetUpDriver(ChromeConfig config, string version, Architecture architecture)
+        public string SetUpDriver(ChromeConfig config, string version, Architecture architecture = Architecture.Auto)
         {
+            if (architecture == Architecture.Auto)
+                architecture = Environment.Is64BitOperatingSystem ? Architecture.X64 : Architecture.X32;
             string path = Environment.GetEnvironmentVariable("PATH") ?? "";
             Func<string, string> onPath = name => path.Split(Path.PathSeparator)
                 .Select(dir => Path.Combine(dir, name)).FirstOrDefault(File.Exists);

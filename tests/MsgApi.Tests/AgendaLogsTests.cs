@@ -60,6 +60,8 @@ namespace MsgApi.Tests
                 Ui.Call(form, "bt_status_Click");
                 Assert.Equal(new object[] { "ANA MARIA 5511987654321 0" }, Contacts(w));
                 Assert.Equal(1, Ui.Get<DataGridView>(form, "dgv_agenda").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                // Connections do not pile up: each call closes the one before.
+                Assert.InRange(w.OpenHandles(), 0, 2);
             });
         }
 
@@ -142,7 +144,7 @@ namespace MsgApi.Tests
                     now + "{\"result\":false,\"number\":\"551191234\"}", now + "8->1191234->ERRO ENVIO WEB", other + "{\"result\":false}" });
                 File.WriteAllLines(w.File("ERROS/log_Erro_POST.txt"), new[] { now + "PEDRO-32221111-DR CASA", now + "LIA-3222-DR LUZ" });
                 File.WriteAllLines(w.File("ERROS/log_Erro_csv.txt"), new[] { now + "linha ruim", "#####" });
-                File.WriteAllLines(w.File("retorno.txt"), new[] { now + "5511912345678 SIM" });
+                File.WriteAllLines(w.File("retorno.txt"), new[] { now + "5511912345678 SIM", other + "5511912345679 NAO" });
                 Ui.Run(() =>
                 {
                     using (var form = new Logs())
@@ -160,6 +162,7 @@ namespace MsgApi.Tests
                         Assert.Equal(new[] { "✔️-" + now + "LIA-3222-DR LUZ\n\r", "✔️- Total Pesquisados=1\n\r" }, search("rd_Post", "LUZ"));
                         Assert.EndsWith("Total Pesquisados=1\n\r", search("rd_csv", "").Last());
                         Assert.EndsWith("Total Pesquisados=1\n\r", search("rd_ret", "SIM").Last());
+                        Assert.Single(Ui.Get<ListBox>(form, "list_log").Items.Cast<string>(), l => l.Contains("DATA/HORA"));
                     }
                 });
             }

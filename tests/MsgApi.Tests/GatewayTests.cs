@@ -10,17 +10,22 @@ using Xunit;
 
 namespace MsgApi.Tests
 {
-    /// <summary>One working folder whose gateway the program starts and pairs once, through bt_init_api.</summary>
+    /// <summary>
+    /// One working folder, with a space in its path, whose gateway the program starts and pairs
+    /// once, through bt_init_api.
+    /// </summary>
     public sealed class Gateway : IDisposable
     {
-        public readonly WorkFolder Folder = new WorkFolder();
+        public readonly WorkFolder Folder = new WorkFolder("msgapi gateway-");
         public readonly List<string> StartBoxes;
         public readonly bool[] ButtonsAfterStart;
+        public readonly long StartBlocked;
 
         public Gateway()
         {
             List<string> boxes = null;
             bool[] buttons = null;
+            long blocked = 0;
             Ui.Run(() =>
             {
                 using (var form = new SendMsgApi())
@@ -28,14 +33,14 @@ namespace MsgApi.Tests
                     form.Show();
                     boxes = Ui.Answering(() =>
                     {
-                        Ui.Call(form, "bt_init_api_Click");
-                        Ui.WaitFor(() => Ui.Get<Button>(form, "bt_env_msg").Enabled, 150);
+                        blocked = Ui.Blocked(() => Ui.Call(form, "bt_init_api_Click"), () => Ui.Get<Button>(form, "bt_env_msg").Enabled, 150);
                     });
                     buttons = new[] { "bt_env_msg", "bt_envio_geral", "bt_init_api" }.Select(b => Ui.Get<Button>(form, b).Enabled).ToArray();
                 }
             });
             StartBoxes = boxes;
             ButtonsAfterStart = buttons;
+            StartBlocked = blocked;
         }
 
         public static string Status()
@@ -64,7 +69,7 @@ namespace MsgApi.Tests
             Environment.CurrentDirectory = Folder.Path;
             if (Status() != "offline")
                 return;
-            Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("comspec"), "/C node " + Folder.File("API/start.js")) { UseShellExecute = false });
+            Process.Start(new ProcessStartInfo(Environment.GetEnvironmentVariable("comspec"), "/C node \"" + Folder.File("API/start.js") + "\"") { UseShellExecute = false });
             Ui.WaitFor(() => Status() != "offline");
         }
 
@@ -89,11 +94,22 @@ namespace MsgApi.Tests
                 w.Sql("DELETE FROM " + table);
         }
 
+        // A Windows line break and quotes in each stored reminder; the gateway records the message as JSON.
+        private const string Pedido = "\r\nTraga o \"pedido\"";
+        private const string PedidoJson = "\\r\\nTraga o \\\"pedido\\\"";
+
         private string Sent() { return w.Read("API/mensagens.txt"); }
+
+        /// <summary>Clicks a send button and waits for the batch to end, the window answering meanwhile.</summary>
+        private static void Batch(SendMsgApi form, string handler, string button)
+        {
+            long blocked = Ui.Blocked(() => Ui.Call(form, handler), () => Ui.Get<Button>(form, button).Enabled, 120);
+            Assert.True(blocked < 2000, "the window did not answer for " + blocked + " ms");
+        }
 
         private void Add(string nome, string celular, string medico, string dia = "2027-06-01")
         {
-            w.Sql("INSERT INTO paciente(nome, celular, medico, msg, d_consulta, hora) VALUES (@p0, @p1, @p2, 'Consulta de ' || @p0, @p3, '08:00')", nome, celular, medico, dia);
+            w.Sql("INSERT INTO paciente(nome, celular, medico, msg, d_consulta, hora) VALUES (@p0, @p1, @p2, 'Consulta de ' || @p0 || @p4, @p3, '08:00')", nome, celular, medico, dia, Pedido);
         }
 
         /// <summary>Opens SendMsgApi, runs the action on it and returns the boxes shown.</summary>
@@ -114,8 +130,7 @@ namespace MsgApi.Tests
         private static void Send(SendMsgApi form)
         {
             Ui.Get<DateTimePicker>(form, "dpt_api_consulta").Value = new DateTime(2027, 6, 1);
-            Ui.Call(form, "bt_env_msg_Click_1");
-            Ui.WaitFor(() => Ui.Get<Button>(form, "bt_env_msg").Enabled, 120);
+            Batch(form, "bt_env_msg_Click_1", "bt_env_msg");
         }
 
         private string[] Status()
@@ -127,6 +142,7 @@ namespace MsgApi.Tests
         public void Start_pairs_the_gateway_and_enables_sending()
         {
             Assert.Empty(gateway.StartBoxes);
+            Assert.True(gateway.StartBlocked < 2000, "the window did not answer for " + gateway.StartBlocked + " ms");
             Assert.Equal(new[] { true, true, false }, gateway.ButtonsAfterStart);
             Assert.True(Directory.Exists(w.File("tokens")));
             Assert.Contains("CONNECTED", Gateway.Status());
@@ -149,7 +165,7 @@ namespace MsgApi.Tests
                     Assert.Equal(new[] { "BIA" }, table.Rows.Cast<DataRow>().Select(r => (string)r["nome"]));
                 }
             });
-            Assert.Equal("5511912345678\t\"Consulta de ANA\"\n", Sent().Substring(before.Length));
+            Assert.Equal("5511912345678\t\"Consulta de ANA" + PedidoJson + "\"\n", Sent().Substring(before.Length));
             Assert.Equal(new[] { "ANA 1", "BIA 0", "CAIO 0" }, Status());
             Assert.Contains("{\"result\":true,\"number\":\"5511912345678\"} DR CASA", w.Read("log_api.txt"));
             Assert.Contains("{\"result\":false,\"number\":\"551191234\"", w.Read("ERROS/log_erro_msg.txt"));
@@ -167,7 +183,7 @@ namespace MsgApi.Tests
                 Ui.Get<ComboBox>(form, "cb_ini_api_medico").Text = "DRA LUZ";
                 Send(form);
             });
-            Assert.Equal("5511912340000\t\"Consulta de DAVI\"\n", Sent().Substring(before.Length));
+            Assert.Equal("5511912340000\t\"Consulta de DAVI" + PedidoJson + "\"\n", Sent().Substring(before.Length));
             Assert.Equal(new[] { "ANA 0", "DAVI 1" }, Status());
         }
 
@@ -188,15 +204,16 @@ namespace MsgApi.Tests
         {
             w.Sql("INSERT INTO agenda(celular, nome) VALUES ('11912345678', 'ANA'), ('11912345679', 'BIA')");
             w.Sql("INSERT INTO medicos(nome, celular) VALUES ('DR CASA', '11933334444')");
+            w.Sql("UPDATE mensagens SET mensagem = @p0 WHERE id = 2", "Em caso de dúvidas,\r\nligue para a \"clínica\".");
             string before = Sent();
             WithForm(form =>
             {
                 Ui.Get<ComboBox>(form, "cb_geral").SelectedIndex = 1;
                 Ui.Get<RadioButton>(form, "rb_geral_agenda").Checked = true;
-                Ui.Call(form, "bt_envio_geral_Click");
-                Ui.WaitFor(() => Ui.Get<Button>(form, "bt_envio_geral").Enabled, 120);
+                Batch(form, "bt_envio_geral_Click", "bt_envio_geral");
             });
-            string final = "\"Em caso de dúvidas, entre em contato conosco.\"\n";
+            // Each \n of a broadcast becomes \n\r.
+            string final = "\"Em caso de dúvidas,\\r\\n\\rligue para a \\\"clínica\\\".\"\n";
             Assert.Equal("5511912345678\t" + final + "5511912345679\t" + final, Sent().Substring(before.Length));
 
             before = Sent();
@@ -204,8 +221,7 @@ namespace MsgApi.Tests
             {
                 Ui.Get<ComboBox>(form, "cb_geral").SelectedIndex = 1;
                 Ui.Get<RadioButton>(form, "rb_geral_agenda").Checked = false;
-                Ui.Call(form, "bt_envio_geral_Click");
-                Ui.WaitFor(() => Ui.Get<Button>(form, "bt_envio_geral").Enabled, 120);
+                Batch(form, "bt_envio_geral_Click", "bt_envio_geral");
             });
             Assert.Equal("5511933334444\t" + final, Sent().Substring(before.Length));
         }

@@ -20,9 +20,9 @@ namespace MsgApi.Tests
         public readonly string Path;
         private readonly string previous = Environment.CurrentDirectory;
 
-        public WorkFolder()
+        public WorkFolder(string name = "msgapi-")
         {
-            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "msgapi-" + Guid.NewGuid().ToString("N"));
+            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + Guid.NewGuid().ToString("N"));
             Run("bash", "\"" + Repo + "/start.sh\" --layout \"" + Path + "\"");
             Environment.CurrentDirectory = Path;
         }
@@ -48,6 +48,13 @@ namespace MsgApi.Tests
         }
 
         public string File(string name) { return System.IO.Path.Combine(Path, name); }
+
+        /// <summary>How many files this process holds open on the folder's database.</summary>
+        public int OpenHandles()
+        {
+            string fds = "/proc/" + Process.GetCurrentProcess().Id + "/fd";
+            return Run("find", fds + " -lname \"" + File("db_cadastro.db") + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
 
         public string Read(string name) { return System.IO.File.Exists(File(name)) ? System.IO.File.ReadAllText(File(name)) : ""; }
 
@@ -143,6 +150,25 @@ namespace MsgApi.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>
+        /// Runs the action, then pumps the message loop until done holds; returns the longest time,
+        /// in milliseconds, that the UI thread went without pumping.
+        /// </summary>
+        public static long Blocked(Action action, Func<bool> done, int seconds)
+        {
+            var watch = Stopwatch.StartNew();
+            long longest = 0, last = 0;
+            action();
+            WaitFor(() =>
+            {
+                long now = watch.ElapsedMilliseconds;
+                longest = Math.Max(longest, now - last);
+                last = now;
+                return done();
+            }, seconds);
+            return longest;
         }
 
         /// <summary>

@@ -10,7 +10,10 @@ namespace MsgApi.Tests
 {
     public class CsvImportTests
     {
-        private static string[] Import(WorkFolder w, string file, string handler = "bt_ini_Click", Action<Csv> choose = null, int runs = 1)
+        /// <summary>Database files that the last import left open.</summary>
+        private static int leftOpen;
+
+        private static string[] Import(WorkFolder w, string file, string handler = "bt_ini_Click", Action<Csv> choose = null, int runs = 1, int template = 0)
         {
             var boxes = new System.Collections.Generic.List<string>();
             Ui.Run(() =>
@@ -23,10 +26,14 @@ namespace MsgApi.Tests
                         if (!(dialog is Csv form))
                             return;
                         Ui.Get<TextBox>(form, "txt_file").Text = file;
-                        Ui.Get<ComboBox>(form, "cb_mensagem").SelectedIndex = 0;
+                        if (template >= 0)
+                            Ui.Get<ComboBox>(form, "cb_mensagem").SelectedIndex = template;
                         choose?.Invoke(form);
+                        int open = w.OpenHandles();
                         for (int run = 0; run < runs; run++)
-                            boxes.AddRange(Ui.Answering(() => Ui.Call(form, handler)));
+                            try { boxes.AddRange(Ui.Answering(() => Ui.Call(form, handler))); }
+                            catch (System.Reflection.TargetInvocationException ex) { boxes.Add("erro|" + ex.InnerException.Message); }
+                        leftOpen = w.OpenHandles() - open;
                     });
                 }
             });
@@ -60,7 +67,7 @@ namespace MsgApi.Tests
                 Assert.Contains("Foram carregados 0 Registros", boxes[1]);
                 Assert.Equal(new object[] { "Ana Lima|11912345678|DR CASA|2027-05-20|08:00|CONSULTA|", "Bia Reis|11955554444|EXAME|2027-05-20|09:00|RAIO X|" }, Stored(w));
                 string msg = (string)w.Rows("SELECT msg FROM paciente WHERE nome='Ana Lima'")[0][0];
-                foreach (string part in new[] { "Clínica", "*Ana Lima*", "Lembramos", "*Data:* 20/05/2027 às08:00 Horas", "*Médico:* Dr Casa", "*Procedimento:* CONSULTA", "Em caso de dúvidas" })
+                foreach (string part in new[] { "Clínica", "*Ana Lima*", "Lembramos", "*Data:* 20/05/2027 às 08:00 Horas", "*Médico:* Dr Casa", "*Procedimento:* CONSULTA", "Em caso de dúvidas" })
                     Assert.Contains(part, msg);
                 Assert.Contains("*Exame:* EXAME", (string)w.Rows("SELECT msg FROM paciente WHERE nome='Bia Reis'")[0][0]);
                 Assert.Equal(new object[] { "DR CASA" }, w.Rows("SELECT nome FROM medicos").Select(r => r[0]));
@@ -69,6 +76,20 @@ namespace MsgApi.Tests
                 Assert.Contains("Caio", log);
                 Assert.Contains("Davi", log);
                 Assert.DoesNotContain("Ana Lima", log);
+                Assert.InRange(leftOpen, 0, 1);
+            }
+        }
+
+        [Fact]
+        public void Csv_rows_that_cannot_be_stored_are_not_counted_as_loaded()
+        {
+            using (var w = new WorkFolder())
+            {
+                string file = w.File("agenda.csv");
+                File.WriteAllLines(file, new[] { "20/05/2027;08:00;Ana Lima;CONSULTA;Dr Casa;(11) 91234-5678;Agendado" });
+                // No template chosen: the row has no message id to be stored with.
+                Assert.Empty(Import(w, file, template: -1));
+                Assert.Empty(Stored(w));
             }
         }
 
@@ -117,6 +138,7 @@ namespace MsgApi.Tests
                     "Relatório de Agendamentos",
                     "Data,Horário,Nome Paciente,Procedimento,Situação,Convênio,Sala,Médico",
                     "20/05/2027,08:00/08:30,ANA LIMA,CONSULTA,Agendado,PARTICULAR,SALA 1,DR CASA",
+                    "Página 1",
                     "20/05/2027,09:00/09:30,ZECA SOUZA,CONSULTA,Agendado,PARTICULAR,SALA 1,DR CASA", ""), Encoding.UTF8);
                 Assert.Contains("Foram carregados 1 Registros", Assert.Single(Import(w, file, "bt_converte_PdfCsv_Click")));
                 Assert.Equal(new object[] { "ANA LIMA|11912345678|DR CASA|2027-05-20|08:00|CONSULTA|" }, Stored(w));
@@ -173,7 +195,7 @@ namespace MsgApi.Tests
                     "ANA COSTA|48981234567|DRA LUCIA MELO|2027-03-16|10:00" },
                     w.Rows("SELECT nome || '|' || celular || '|' || medico || '|' || d_consulta || '|' || hora FROM paciente ORDER BY id").Select(r => r[0]));
                 string msg = (string)w.Rows("SELECT msg FROM paciente WHERE nome='MARIA DA SILVA'")[0][0];
-                Assert.Contains("*Data:* 15/03/2027 às08:00 Horas", msg);
+                Assert.Contains("*Data:* 15/03/2027 às 08:00 Horas", msg);
                 Assert.Contains("*Médico* DR JOAO SOUZA", msg);
                 Assert.Equal(2, w.Rows("SELECT * FROM medicos").Count);
                 Assert.Equal(3, w.Rows("SELECT * FROM agenda").Count);
@@ -190,6 +212,24 @@ namespace MsgApi.Tests
                 object[] row = Assert.Single(w.Rows("SELECT nome, celular, d_consulta, msg FROM paciente"));
                 Assert.Equal(new object[] { "CARLA DIAS", "48991112222", DateTime.Now.ToString("yyyy-MM-dd") }, row.Take(3).ToArray());
                 Assert.DoesNotContain("*Data:*", (string)row[3]);
+            }
+        }
+
+        [Fact]
+        public void An_unreadable_template_table_is_reported_and_the_address_still_read()
+        {
+            using (var w = new WorkFolder())
+            {
+                w.Sql("DROP TABLE mensagens");
+                Ui.Run(() =>
+                {
+                    using (var form = new Api_consulta())
+                    {
+                        Assert.Contains("Erro na leitura", Assert.Single(Ui.Answering(() => form.Show())));
+                        Assert.Equal(Adm.ReadINI("API", "http", w.File("campos.conf")), Ui.Get<string>(form, "http"));
+                        Assert.StartsWith("http", Ui.Get<string>(form, "http"));
+                    }
+                });
             }
         }
 

@@ -28,7 +28,10 @@ namespace MsgApi.Tests
                         adm.Show();
                         Ui.Get<DateTimePicker>(adm, "dpt_wat_consulta").Value = new DateTime(2027, 6, 1);
                         choose(adm);
-                        var boxes = Ui.Answering(() => Ui.Call(adm, "bt_enviar_whatsap_Click"));
+                        long blocked = 0;
+                        var boxes = Ui.Answering(() => blocked = Ui.Blocked(() => Ui.Call(adm, "bt_enviar_whatsap_Click"),
+                            () => Ui.Get<Button>(adm, "bt_enviar_whatsap").Enabled, 300));
+                        Assert.True(blocked < 2000, "the window did not answer for " + blocked + " ms");
                         check(w, adm, Record().Substring(before.Length), boxes);
                     }
                 });
