@@ -76,7 +76,7 @@ namespace MsgApi.Tests
                 Assert.Contains("Caio", log);
                 Assert.Contains("Davi", log);
                 Assert.DoesNotContain("Ana Lima", log);
-                Assert.InRange(leftOpen, 0, 1);
+                Assert.True(leftOpen <= 1, leftOpen + " more database files open after the import");
             }
         }
 
