@@ -99,10 +99,10 @@ namespace MsgApi
             // one read wins.
             foreach (string mens in mensagem)
             {
-                string[] mensagem = mens.Split('&');
-                if (mensagem[0] == id_msg)
+                string[] campos = mens.Split('&');
+                if (campos[0] == id_msg)
                 {
-                    msg = mens.Substring(mensagem[0].Length + 1);
+                    msg = mens.Substring(campos[0].Length + 1);
                 }
             }
             // Enabled only once a main message is chosen. msg keeps its previous value if no
@@ -122,10 +122,10 @@ namespace MsgApi
 
             foreach (string mens in mensagem)
             {
-                string[] mensagem = mens.Split('&');
-                if (mensagem[0] == id_fim_msg)
+                string[] campos = mens.Split('&');
+                if (campos[0] == id_fim_msg)
                 {
-                    msg_final = mens.Substring(mensagem[0].Length + 1);
+                    msg_final = mens.Substring(campos[0].Length + 1);
                 }
             }
         }

@@ -47,7 +47,6 @@ namespace MsgApi
             string[] dat = da.Split('/');
             string da_fim = dtp_final_consulta.Text;
             string[] dat_fim = da_fim.Split('/');
-            int result = DateTime.Compare(dtp_data_consulta.Value.Date, dtp_final_consulta.Value.Date);
             // The picker text is split on '/' and rejoined with "%2F", the URL-encoded slash, so a
             // date shown as 05/03/2024 is sent as 05%2F03%2F2024. This assumes the pickers show
             // exactly three slash-separated parts.
@@ -125,30 +124,30 @@ namespace MsgApi
             { 
             // Each "consulta" entry is one '#'-joined string: name, phone, doctor, date, time,
             // procedure, patient id. A '#' inside a field would shift the indexes read later.
-            foreach (var code in json.aaData) 
+            foreach (var atendimento in json.aaData) 
         {
                 // A failure on one appointment shows a message and moves on to the next one.
                 try
                 {
-                    string situacao = code.nomeSituacao;
+                    string situacao = atendimento.nomeSituacao;
                
                     if (situacao == "A CONFIRMAR" || situacao == "PACIENTE FALTOU") {
                         // The mobile field is preferred; the general phone field is used only when
                         // the mobile is empty or absent.
-                        string teste = code.telefoneCelular;
+                        string teste = atendimento.telefoneCelular;
                        
                         if (!string.IsNullOrEmpty(teste))
                         {
                             cel = Regex.Replace(teste, @"[^0-9]", String.Empty);
-                            teste = code.nomePaciente;
+                            teste = atendimento.nomePaciente;
                             // Removes every character outside digits, basic Latin letters, the
                             // listed accented letters and whitespace from the patient name.
                             nome_pac = Regex.Replace(teste, @"[^0-9a-zA-ZéúíóáÉÚÍÓÁèùìòàÈÙÌÒÀõãñÕÃÑêûîôâÊÛÎÔÂëÿüïöäËYÜÏÖÄçÇ\s]+?", String.Empty);
-                            String medico = code.nomeMedico;
+                            String medico = atendimento.nomeMedico;
                             // An 11-digit number is kept as is: a 2-digit area code plus 9 digits.
                             if (cel.Length == 11)
                             {
-                                consulta.Add(nome_pac.Trim() + "#" + cel.Trim() + "#" + medico.Trim() + "#" + code.dataString + "#" + code.horaInicialString + "#" + code.nomeProcedimento + "#" + code.idPaciente);
+                                consulta.Add(nome_pac.Trim() + "#" + cel.Trim() + "#" + medico.Trim() + "#" + atendimento.dataString + "#" + atendimento.horaInicialString + "#" + atendimento.nomeProcedimento + "#" + atendimento.idPaciente);
                             }
                             else if (cel.Length == 10 && cel.Substring(2,1).Contains("9"))
                             {
@@ -158,7 +157,7 @@ namespace MsgApi
                                     string celular = cel.Substring(2);
                                     string num_cel = ddd+"9"+celular;
                                     
-                                    consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + code.dataString + "#" + code.horaInicialString + "#" + code.nomeProcedimento + "#" + code.idPaciente);
+                                    consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + atendimento.dataString + "#" + atendimento.horaInicialString + "#" + atendimento.nomeProcedimento + "#" + atendimento.idPaciente);
                                    
                                 }
                             else if (cel.Length == 10 && cel.Substring(2, 1).Contains("8"))
@@ -168,7 +167,7 @@ namespace MsgApi
                               
                                 string celular = cel.Substring(2);
                                 string num_cel = ddd + "9" + celular;
-                                consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + code.dataString + "#" + code.horaInicialString + "#" + code.nomeProcedimento + "#" + code.idPaciente);
+                                consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + atendimento.dataString + "#" + atendimento.horaInicialString + "#" + atendimento.nomeProcedimento + "#" + atendimento.idPaciente);
  
                             }
                             else
@@ -176,48 +175,48 @@ namespace MsgApi
                                 // Any other length is recorded on screen and appended to
                                 // ERROS\log_Erro_POST.txt under the current directory. Writing
                                 // fails if that folder does not exist.
-                                listB_erros.Items.Add(code.dataString + "," + code.horaInicialString + "," + cel + "," + nome_pac + "," + code.nomeMedico);
+                                listB_erros.Items.Add(atendimento.dataString + "," + atendimento.horaInicialString + "," + cel + "," + nome_pac + "," + atendimento.nomeMedico);
                                 using (StreamWriter writer = new StreamWriter(Environment.CurrentDirectory + @"\ERROS\log_Erro_POST.txt", true))
                                 {
-                                    writer.WriteLine("[" + dia.ToString() + "] " + nome_pac + "-" + cel + "-" + code.nomeMedico + "-" + code.nomeSituacao + "-" + code.dataString);
+                                    writer.WriteLine("[" + dia.ToString() + "] " + nome_pac + "-" + cel + "-" + atendimento.nomeMedico + "-" + atendimento.nomeSituacao + "-" + atendimento.dataString);
                                 }
                             }
                         }
                         else
                         {
                             cel = "";
-                            teste = code.telefone;
+                            teste = atendimento.telefone;
                             if (!string.IsNullOrEmpty(teste))
                             {
                                 cel = Regex.Replace(teste, @"[^0-9]", String.Empty);
                             }
-                            teste = code.nomePaciente;
+                            teste = atendimento.nomePaciente;
                             nome_pac = Regex.Replace(teste, @"[^0-9a-zA-ZéúíóáÉÚÍÓÁèùìòàÈÙÌÒÀõãñÕÃÑêûîôâÊÛÎÔÂëÿüïöäËYÜÏÖÄçÇ\s]+?", String.Empty);
-                            String medico = code.nomeMedico;
+                            String medico = atendimento.nomeMedico;
                             if (cel.Length == 11)
                             {
-                                consulta.Add(nome_pac.Trim() + "#" + cel.Trim() + "#" + medico.Trim() + "#" + code.dataString + "#" + code.horaInicialString + "#" + code.nomeProcedimento + "#" + code.idPaciente);
+                                consulta.Add(nome_pac.Trim() + "#" + cel.Trim() + "#" + medico.Trim() + "#" + atendimento.dataString + "#" + atendimento.horaInicialString + "#" + atendimento.nomeProcedimento + "#" + atendimento.idPaciente);
                             }
                             else if (cel.Length == 10 && cel.Substring(2, 1).Contains("9"))
                             {
                                 string ddd = cel.Substring(0, 2);
                                 string celular = cel.Substring(2);
                                 string num_cel = ddd + "9" + celular;
-                                consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + code.dataString + "#" + code.horaInicialString + "#" + code.nomeProcedimento + "#" + code.idPaciente);
+                                consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + atendimento.dataString + "#" + atendimento.horaInicialString + "#" + atendimento.nomeProcedimento + "#" + atendimento.idPaciente);
                             }
                             else if (cel.Length == 10 && cel.Substring(2, 1).Contains("8"))
                             {
                                 string ddd = cel.Substring(0, 2);
                                 string celular = cel.Substring(2);
                                 string num_cel = ddd + "9" + celular;
-                                consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + code.dataString + "#" + code.horaInicialString + "#" + code.nomeProcedimento + "#" + code.idPaciente);
+                                consulta.Add(nome_pac.Trim() + "#" + num_cel.Trim() + "#" + medico.Trim() + "#" + atendimento.dataString + "#" + atendimento.horaInicialString + "#" + atendimento.nomeProcedimento + "#" + atendimento.idPaciente);
                             }
                             else
                             {
-                                listB_erros.Items.Add(code.dataString + "," + code.horaInicialString + "," + cel + "," + nome_pac + "," + code.nomeMedico);
+                                listB_erros.Items.Add(atendimento.dataString + "," + atendimento.horaInicialString + "," + cel + "," + nome_pac + "," + atendimento.nomeMedico);
                                 using (StreamWriter writer = new StreamWriter(Environment.CurrentDirectory + @"\ERROS\log_Erro_POST.txt", true))
                                 {
-                                    writer.WriteLine("[" + dia.ToString() + "] " + nome_pac + "-" + cel + "-" + code.nomeMedico + "-" + code.nomeSituacao + "-" + code.dataString);
+                                    writer.WriteLine("[" + dia.ToString() + "] " + nome_pac + "-" + cel + "-" + atendimento.nomeMedico + "-" + atendimento.nomeSituacao + "-" + atendimento.dataString);
                                 }
                             }
                         }
@@ -226,12 +225,12 @@ namespace MsgApi
                     {
                         // For rows in any other situation, the phone and name logged are this
                         // row's own.
-                        cel = code.telefoneCelular;
-                        nome_pac = code.nomePaciente;
-                        listB_erros.Items.Add(code.dataString + "," + code.horaInicialString + "," + cel + "," + nome_pac + "," + code.nomeMedico);
+                        cel = atendimento.telefoneCelular;
+                        nome_pac = atendimento.nomePaciente;
+                        listB_erros.Items.Add(atendimento.dataString + "," + atendimento.horaInicialString + "," + cel + "," + nome_pac + "," + atendimento.nomeMedico);
                         using (StreamWriter writer = new StreamWriter(Environment.CurrentDirectory + @"\ERROS\log_Erro_POST.txt", true))
                         {
-                            writer.WriteLine("[" + dia.ToString() + "] " + nome_pac + "-" + cel + "-" + code.nomeMedico + "-" + code.nomeSituacao + "-" + code.dataString);
+                            writer.WriteLine("[" + dia.ToString() + "] " + nome_pac + "-" + cel + "-" + atendimento.nomeMedico + "-" + atendimento.nomeSituacao + "-" + atendimento.dataString);
                         }
                     }
              
@@ -245,14 +244,14 @@ namespace MsgApi
             // Second pass: builds a message for each collected appointment and stores it.
             for (int indice = 0; indice < consulta.Count; indice++)
             {
-                string[] tipo = consulta[indice].ToString().Split('#');
-                string paciente = tipo[0];
-                string celular = tipo[1];
-                string codigo = tipo[6];
-                string medico = tipo[2];
-                string hora = tipo[4];
-                string data_cons = tipo[3];
-                string procedimento = tipo[5];
+                string[] campos = consulta[indice].ToString().Split('#');
+                string paciente = campos[0];
+                string celular = campos[1];
+                string codigo = campos[6];
+                string medico = campos[2];
+                string hora = campos[4];
+                string data_cons = campos[3];
+                string procedimento = campos[5];
                 // valida is a shared flag that each ConDb check sets. It is reset here so that,
                 // when not confirming, the message is always built.
                 ConDb.valida = false;
@@ -264,7 +263,6 @@ namespace MsgApi
                 }
                 if (!ConDb.valida)
                 {
-                    string[] nome = paciente.Split(' ');
                     string msg_1 = "";
                     if (Adm.empresa != "")
                     {
