@@ -107,14 +107,14 @@ namespace MsgApi
         private void cb_mensagem_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The combo text is "id&descri". If several entries share the id, the last one wins.
-            string[] strArray = this.cb_mensagem.Text.Split('&');
-            id_msg = strArray[0];
-            foreach (string str1 in mensagem)
+            string[] val = this.cb_mensagem.Text.Split('&');
+            id_msg = val[0];
+            foreach (string mens in mensagem)
             {
-                string[] strArray2 = str1.Split('&');
-                if (strArray2[0] == id_msg)
+                string[] campos = mens.Split('&');
+                if (campos[0] == id_msg)
                 {
-                    msg = str1.Substring(strArray2[0].Length + 1);
+                    msg = mens.Substring(campos[0].Length + 1);
                 }
             }
             bt_ini.Enabled = true;
@@ -138,14 +138,14 @@ namespace MsgApi
 
         private void cb_final_texto_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string[] strArray = this.cb_final_texto.Text.Split('&');
-            id_fim_msg = strArray[0];
-            foreach (string str1 in mensagem)
+            string[] val = this.cb_final_texto.Text.Split('&');
+            id_fim_msg = val[0];
+            foreach (string mens in mensagem)
             {
-                string[] strArray2 = str1.Split('&');
-                if (strArray2[0] == id_fim_msg)
+                string[] campos = mens.Split('&');
+                if (campos[0] == id_fim_msg)
                 {
-                    msg_final = str1.Substring(strArray2[0].Length + 1);
+                    msg_final = mens.Substring(campos[0].Length + 1);
                 }
             }
         }
@@ -156,14 +156,14 @@ namespace MsgApi
         /// </summary>
         public void ler_arq()
         {
-            string data = txt_file.Text;
+            string arquivo = txt_file.Text;
 
             // One timestamp per import, so all log lines of a run share it.
             DateTime tempoerro = DateTime.Now;
-            if (data.Contains(".csv"))
+            if (arquivo.Contains(".csv"))
             {
                 consulta.Clear();
-                if (File.Exists(data))
+                if (File.Exists(arquivo))
                 {
                    
                     // [GERAL] holds zero-based column indexes. -1 means the procedimento or codigo
@@ -189,9 +189,7 @@ namespace MsgApi
                         // This text in the medico column marks an exam instead of a doctor.
                         excecao = Adm.ReadINI("GERAL", "string", Environment.CurrentDirectory + @"\campos.conf");
 
-                        bool automat = false;
-
-                        using (StreamReader reader = new StreamReader(data))
+                        using (StreamReader reader = new StreamReader(arquivo))
                         {
                             string registro;
 
@@ -333,7 +331,7 @@ namespace MsgApi
                 }
             }
             // XLSX    ---------------------------------------
-            if (data.Contains(".xlsx"))
+            if (arquivo.Contains(".xlsx"))
             {
                 // [XLSX] holds column letters instead of indexes, and "-1" marks an absent column.
                 path = Environment.CurrentDirectory + "\\campos.conf";
@@ -353,13 +351,13 @@ namespace MsgApi
                     string status_str = Adm.ReadINI("XLSX", "string_status", path);
                     excecao = Adm.ReadINI("XLSX", "string", Environment.CurrentDirectory + @"\campos.conf");
 
-                    XLWorkbook book = new XLWorkbook(data);
+                    XLWorkbook book = new XLWorkbook(arquivo);
                     // If no sheet has that name, First throws, and the message box below reports
                     // it.
                     IXLWorksheet plan = book.Worksheets.First(w => w.Name == nome_planilha);
                     int linhas = plan.Rows().Count();
 
-                    string str_celular, str_datanasc, str_nome, str_medico, str_status;
+                    string str_celular, str_data_consulta, str_nome, str_medico, str_status;
                     // Declared outside the loop, so with the column set to "-1" these stay "" for
                     // every row.
                     string str_procedi = "";
@@ -377,16 +375,16 @@ namespace MsgApi
                         str_celular = plan.Cell($"{cel_}{linha}").Value.ToString();
                         str_celular = Regex.Replace(str_celular, "[^0-9]", string.Empty);
 
-                        str_datanasc = plan.Cell($"{data_col_}{linha}").Value.ToString();
+                        str_data_consulta = plan.Cell($"{data_col_}{linha}").Value.ToString();
                         // Keeps the "dd/MM/yyyy" part of the cell text. Shorter text throws, and
                         // because the catch sits outside the row loop, the remaining rows are not
                         // read. Rows added before the failure stay in consulta.
-                        str_datanasc = str_datanasc.Substring(0, 10);
+                        str_data_consulta = str_data_consulta.Substring(0, 10);
 
                         String[] data_;
-                        data_ = str_datanasc.Split('/');
+                        data_ = str_data_consulta.Split('/');
 
-                        str_datanasc = data_[2] + "-" + data_[1] + "-" + data_[0];
+                        str_data_consulta = data_[2] + "-" + data_[1] + "-" + data_[0];
 
                         str_hora = plan.Cell($"{hora_col_}{linha}").Value.ToString();
                         // Takes characters 10 to 15, which assumes cell text like "dd/MM/yyyy
@@ -410,9 +408,9 @@ namespace MsgApi
                         // directly follows its twin. The previous values are updated before the
                         // status test, so a skipped row still becomes the comparison base for the
                         // next row.
-                        if ((datant != str_datanasc) || (horaant != str_hora) || (medicoant != str_medico) || (str_nome != nomeant))
+                        if ((datant != str_data_consulta) || (horaant != str_hora) || (medicoant != str_medico) || (str_nome != nomeant))
                         {
-                            datant = str_datanasc;
+                            datant = str_data_consulta;
                             horaant = str_hora;
                             medicoant = str_medico;
                             nomeant = str_nome;
@@ -425,7 +423,7 @@ namespace MsgApi
                                 if (str_celular.Length == 11)
                                 {
                                     
-                                    consulta.Add(str_nome.Trim() + "#" + str_celular.Trim() + "#" + str_medico.Trim() + "#" + str_datanasc + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
+                                    consulta.Add(str_nome.Trim() + "#" + str_celular.Trim() + "#" + str_medico.Trim() + "#" + str_data_consulta + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
                                 }
                                 else
                                 {
@@ -437,40 +435,40 @@ namespace MsgApi
                                         string part_a = str_celular.Substring(0, 2);
                                         string part_b = str_celular.Substring(2);
                                         string str_cel2 = part_a + "9" + part_b;
-                                        consulta.Add(str_nome.Trim() + "#" + str_cel2.Trim() + "#" + str_medico.Trim() + "#" + str_datanasc + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
+                                        consulta.Add(str_nome.Trim() + "#" + str_cel2.Trim() + "#" + str_medico.Trim() + "#" + str_data_consulta + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
                                     }else if ((str_celular.Length == 10) && (str_celular.Substring(2, 1).Contains("8")))
                                     {
                                         string part_a = str_celular.Substring(0, 2);
                                         string part_b = str_celular.Substring(2);
                                         string str_cel2 = part_a + "9" + part_b;
-                                        consulta.Add(str_nome.Trim() + "#" + str_cel2.Trim() + "#" + str_medico.Trim() + "#" + str_datanasc + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
+                                        consulta.Add(str_nome.Trim() + "#" + str_cel2.Trim() + "#" + str_medico.Trim() + "#" + str_data_consulta + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
                                     }
                                     else if ((str_celular.Length == 9)){
                                         string str_cel2 = "48" + str_celular;
-                                        consulta.Add(str_nome.Trim() + "#" + str_cel2.Trim() + "#" + str_medico.Trim() + "#" + str_datanasc + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
+                                        consulta.Add(str_nome.Trim() + "#" + str_cel2.Trim() + "#" + str_medico.Trim() + "#" + str_data_consulta + "#" + str_hora + "#" + str_procedi + "#" + str_cod);
                                     }
                                     else
                                     {
-                                        listB_erros.Items.Add((str_datanasc + "," + str_hora + "," + str_celular + "," + str_nome + "," + str_medico));
+                                        listB_erros.Items.Add((str_data_consulta + "," + str_hora + "," + str_celular + "," + str_nome + "," + str_medico));
                                         using (StreamWriter log = new StreamWriter(Environment.CurrentDirectory + "\\ERROS\\log_Erro_csv.txt", true))
-                                            log.WriteLine("[" + tempoerro + "] " + str_nome + "-" + str_celular + "-" + str_medico + "-" + str_procedi + "-" + str_datanasc);
+                                            log.WriteLine("[" + tempoerro + "] " + str_nome + "-" + str_celular + "-" + str_medico + "-" + str_procedi + "-" + str_data_consulta);
                                     }
                                 }
 
                             }
                             else
                             {
-                                listB_erros.Items.Add((str_datanasc + "," + str_hora + "," + str_celular + "," + str_nome + "," + str_medico + ",-<DUPLICADO>-"));
+                                listB_erros.Items.Add((str_data_consulta + "," + str_hora + "," + str_celular + "," + str_nome + "," + str_medico + ",-<DUPLICADO>-"));
                                 using (StreamWriter log = new StreamWriter(Environment.CurrentDirectory + "\\ERROS\\log_Erro_csv.txt", true))
-                                    log.WriteLine("[" + tempoerro + "] " + str_nome + "-" + str_celular + "-" + str_medico + "-" + str_procedi + "-" + str_datanasc + "--< " + str_status + " >");
+                                    log.WriteLine("[" + tempoerro + "] " + str_nome + "-" + str_celular + "-" + str_medico + "-" + str_procedi + "-" + str_data_consulta + "--< " + str_status + " >");
                             }
                         }
                         else
                         {
                             {
-                                listB_erros.Items.Add((str_datanasc + "," + str_hora + "," + str_celular + "," + str_nome + "," + str_medico + ",-<DUPLICADO>-"));
+                                listB_erros.Items.Add((str_data_consulta + "," + str_hora + "," + str_celular + "," + str_nome + "," + str_medico + ",-<DUPLICADO>-"));
                                 using (StreamWriter log = new StreamWriter(Environment.CurrentDirectory + "\\ERROS\\log_Erro_csv.txt", true))
-                                    log.WriteLine("[" + tempoerro + "] " + str_nome + "-" + str_celular + "-" + str_medico + "-" + str_procedi + "-" + str_datanasc + "--<DUPLICADO>");
+                                    log.WriteLine("[" + tempoerro + "] " + str_nome + "-" + str_celular + "-" + str_medico + "-" + str_procedi + "-" + str_data_consulta + "--<DUPLICADO>");
                             }
                         }
                     }
@@ -529,21 +527,19 @@ namespace MsgApi
                 if (ConDb.valida == false)
                 {
 
-                    string[] txt_nome = nome.Split(' ');
-
-                    string _Variaveis_exames = "";
+                    string texto_msg = "";
 
                     // With a company name set, it becomes the first line. The name between
                     // asterisks is the bold markup of the message.
                     if (Adm.empresa != "")
                     {
 
-                        _Variaveis_exames = Adm.empresa + " \n";
-                        _Variaveis_exames = _Variaveis_exames + "👨‍⚕️ Olá , *" + nome + "* ! \n" + msg;
+                        texto_msg = Adm.empresa + " \n";
+                        texto_msg = texto_msg + "👨‍⚕️ Olá , *" + nome + "* ! \n" + msg;
                     }
                     else
                     {
-                        _Variaveis_exames = "👨‍⚕️ Olá, *" + nome + "* !\n" + msg+" \n";
+                        texto_msg = "👨‍⚕️ Olá, *" + nome + "* !\n" + msg+" \n";
                     }
                     String[] str_data;
                     string data_val = "";
@@ -551,39 +547,39 @@ namespace MsgApi
                     str_data = dataconsulta.Split('-');
                     data_val = str_data[2] + "/" + str_data[1] + "/" + str_data[0];
 
-                    _Variaveis_exames = _Variaveis_exames + "\n🗓. *Data:* " + data_val + " às " + hora.Trim() + " Horas \n";
+                    texto_msg = texto_msg + "\n🗓. *Data:* " + data_val + " às " + hora.Trim() + " Horas \n";
 
                     // When medico equals the configured excecao text, the line is labelled "Exame"
                     // instead of "Médico".
                     if (medico == excecao)
                     {
-                        _Variaveis_exames = _Variaveis_exames + "🖥. *Exame:* " + medico + " \n";
+                        texto_msg = texto_msg + "🖥. *Exame:* " + medico + " \n";
 
                     }
                     else
                     {
-                        _Variaveis_exames = _Variaveis_exames + "🩺 *Médico:* " + medico + " \n";
+                        texto_msg = texto_msg + "🩺 *Médico:* " + medico + " \n";
                     }
 
                     if (ckb_procedimento.Checked == true)
                     {
-                        _Variaveis_exames = _Variaveis_exames + "🖥. *Procedimento:* " + procedim + " \n";
+                        texto_msg = texto_msg + "🖥. *Procedimento:* " + procedim + " \n";
                     }
                     if (chb_cod_msg.Checked == true)
                     {
-                        _Variaveis_exames = _Variaveis_exames + "🗒 *Cod.Ag:* " + codigo_ag + " \n";
+                        texto_msg = texto_msg + "🗒 *Cod.Ag:* " + codigo_ag + " \n";
                     }
                     // If no final text was selected from the list, msg_final is null and
                     // concatenation adds nothing.
                     if (cb_final_texto.Text != "")
                     {
-                        _Variaveis_exames += msg_final;
+                        texto_msg += msg_final;
                     }
                     // The check receives medico in upper case, while Add receives it as read.
                     bool result_val = ConDb.Valida_Consulta(celular, medico.ToUpper(), dataconsulta, hora);
                     if (result_val == false)
                     {
-                        ConDb.Add(nome, celular, medico, _Variaveis_exames, dataconsulta, hora, procedim, codigo_ag, id_msg);
+                        ConDb.Add(nome, celular, medico, texto_msg, dataconsulta, hora, procedim, codigo_ag, id_msg);
                         cont++;
                     }
                 }
@@ -646,47 +642,45 @@ namespace MsgApi
 
 
 
-            string v1 = "";
-            string v2 = "";
+            string atual = "";
+            string proxima = "";
             int total = nova.Count;
 
 
             for (int i = 0; i < total; i++)
             {
-                v1 = nova[i];
-                string[] arrayNova = null;
+                atual = nova[i];
+                string[] continuacao = null;
                 if (i < total - 1)
                 {
-                    v2 = nova[i + 1];
+                    proxima = nova[i + 1];
 
                     // A line shorter than 25 characters, with a third field, that follows a row is
                     // treated as a wrapped continuation, and that field is appended to the row's
                     // patient name. Lines of 25 to 45 characters, and rows of fewer than eight
                     // fields, are neither appended nor kept as rows.
-                    if (v2.Length < 25 && v2.Split(',').Length > 2)
+                    if (proxima.Length < 25 && proxima.Split(',').Length > 2)
                     {
 
-                        arrayNova = v2.Split(',');
+                        continuacao = proxima.Split(',');
                         inicio = true;
 
                     }
                 }
-                if (v1.Length > 45 && v1.Split(',').Length > 7)
+                if (atual.Length > 45 && atual.Split(',').Length > 7)
                 {
-                    string[] ar1 = null;
-
-                    ar1 = v1.Split(',');
-                    if (arrayNova != null)
+                    string[] campos = atual.Split(',');
+                    if (continuacao != null)
                     {
-                        ar1[2] = ar1[2] + " " + arrayNova[2];
+                        campos[2] = campos[2] + " " + continuacao[2];
 
                     }
 
                     // Only the part of the time field before the first '/' is kept. Each result is
                     // "data,hora,nome,procedimento,medico", and the GERAL indexes in
                     // bt_converte_PdfCsv_Click are applied to these five fields and the two it adds.
-                    string[] hora = ar1[1].Split('/');
-                    Res_Consultas.Add(ar1[0].Trim() + "," + hora[0] + "," + ar1[2] + "," + ar1[3] + "," + ar1[7]);
+                    string[] hora = campos[1].Split('/');
+                    Res_Consultas.Add(campos[0].Trim() + "," + hora[0] + "," + campos[2] + "," + campos[3] + "," + campos[7]);
                 }
 
             }
@@ -760,19 +754,17 @@ namespace MsgApi
                 // The PDF rows in Res_Consultas are joined with ',', so the configured separator
                 // is replaced here. A comma inside a field shifts every later column.
                 sep_csv = ',';
-                bool automat = false;
-                foreach (string _registro in Res_Consultas)
+                foreach (string registro in Res_Consultas)
 
                 {
-                    string registro = _registro;
                     string valor = "";
                     string[] valores = registro.Split(sep_csv);
                     // Doubling quotes keeps a name with an apostrophe inside the literal, e.g. a'b
                     // → 'a''b'.
-                    object teste = pesquisa("nome='" + valores[2].Replace("'", "''") + "'");
+                    object celular_agenda = pesquisa("nome='" + valores[2].Replace("'", "''") + "'");
                     // The phone found for the name, then an empty status, follow the five report
                     // fields, where [GERAL] cel and status read them.
-                    valores = (registro + sep_csv + teste + sep_csv).Split(sep_csv);
+                    valores = (registro + sep_csv + celular_agenda + sep_csv).Split(sep_csv);
                     try
                     {
                         if ((valores[cel].ToString() != "") && (valores[cel].Contains("9")) && (valores[status]) != "Desmarcado")
