@@ -109,7 +109,7 @@ namespace MsgApi
         {
             StringBuilder sb = new StringBuilder(255);
 
-            int i = GetPrivateProfileString(Section, Key, "", sb, 255, path);
+            GetPrivateProfileString(Section, Key, "", sb, 255, path);
 
             return sb.ToString();
         }
@@ -130,8 +130,7 @@ namespace MsgApi
                 processo.StartInfo.UseShellExecute = false;
                 processo.StartInfo.CreateNoWindow = true;
                 processo.Start();
-                string resposta = processo.StandardOutput.ReadToEnd();
-                return resposta;
+                return processo.StandardOutput.ReadToEnd();
             }
         }
         ArrayList comb = new ArrayList();
@@ -375,9 +374,7 @@ namespace MsgApi
         {
             string data = System.DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
             DateTime myDate = DateTime.Parse(data, CultureInfo.InvariantCulture);
-            DateTimeOffset localTime = new DateTimeOffset(myDate, TimeZoneInfo.Local.GetUtcOffset(myDate));
-            int dia = (int)myDate.DayOfWeek;
-            if (dia == 6)
+            if (myDate.DayOfWeek == DayOfWeek.Saturday)
             {
                 data = System.DateTime.Now.AddDays(3).ToString("yyyy-MM-dd");
             }
@@ -739,17 +736,17 @@ namespace MsgApi
 
                 // exibe a versao mais recente do driver chrome         
                 long maior = 0;
-                long verao = 0;
+                long criacao = 0;
                 string orig = System.Environment.CurrentDirectory + "\\Chrome\\";
                 if (Directory.Exists(orig))
                 {
                     var directoriesInPath = new DirectoryInfo(orig);
                     foreach (DirectoryInfo subPath in directoriesInPath.GetDirectories())
                     {
-                        verao = subPath.CreationTime.Ticks;
-                        if (maior <= verao)
+                        criacao = subPath.CreationTime.Ticks;
+                        if (maior <= criacao)
                         {
-                            maior = verao;
+                            maior = criacao;
                             lb_chrome.Text = "ChromeDriver Ver.=" + subPath.Name;
                         }
                     }
@@ -831,10 +828,10 @@ namespace MsgApi
             string dt_c = dtp_cad_consulta.Text;
             string[] data_s = dt_c.Split('/');
             string D_cons = (data_s[2] + "-" + data_s[1] + "-" + data_s[0]);           
-            string nn = "d_consulta='" + D_cons + "' And medico='" + txt_cad_medico.Text.Replace("'", "''") + "'";
+            string condicao = "d_consulta='" + D_cons + "' And medico='" + txt_cad_medico.Text.Replace("'", "''") + "'";
             
             Delete(ID);
-            dgv_1.DataSource = pesquisa(nn);
+            dgv_1.DataSource = pesquisa(condicao);
             formataGridView();
             ckb_cad_data_msg.Checked = false; ckb_cad_medico_msg.Checked = false; ckb_cad_cod.Checked = false; ckb_nome_paciente.Checked = false; ckb_cad_data_msg.Enabled = false;
             ckb_cad_medico_msg.Enabled = false; ckb_cad_cod.Enabled = false; ckb_nome_paciente.Enabled = false;
@@ -983,13 +980,13 @@ namespace MsgApi
             string _msg = cb_cad_fim_msg.SelectedItem.ToString();
             string[] m = _msg.Split('&');
             string id_msg = m[0];
-            string xx = txt_cad_msg.Text;
+            string texto = txt_cad_msg.Text;
             foreach (string lines in comb)
             {
                 var cols = lines.Split('&');
                 if (cols[0] == id_msg)
                 {
-                    txt_cad_msg.Text = xx + "\r\n " + lines.Substring(cols[0].Length + 1);
+                    txt_cad_msg.Text = texto + "\r\n " + lines.Substring(cols[0].Length + 1);
                 }
 
             }
@@ -998,7 +995,6 @@ namespace MsgApi
         private void ckb_nome_paciente_CheckedChanged(object sender, EventArgs e)
         {
             string name = txt_cad_nome.Text;
-            string[] nomes = name.Split(' ');
             string ms = txt_cad_msg.Text;
             if (ckb_nome_paciente.Checked)
             {
@@ -1137,8 +1133,7 @@ namespace MsgApi
                     txt_cad_cel.Text = (cel); c = dgv_1[3, dgv_1.CurrentCell.RowIndex];
                     txt_cad_medico.Text = (c.Value.ToString()); c = dgv_1[4, dgv_1.CurrentCell.RowIndex]; txt_Procedimento.Text = (c.Value.ToString()); c = dgv_1[5, dgv_1.CurrentCell.RowIndex];
                    
-                    string x = c.Value.ToString();
-                    txt_cad_msg.Text = x.Replace("\n", "\r\n");
+                    txt_cad_msg.Text = c.Value.ToString().Replace("\n", "\r\n");
                     c = dgv_1[6, dgv_1.CurrentCell.RowIndex];
                     dtp_cad_consulta.Value = DateTime.Parse(c.Value.ToString()); c = dgv_1[7, dgv_1.CurrentCell.RowIndex]; txt_cad_hora.Text = (c.Value.ToString());
                     c = dgv_1[8, dgv_1.CurrentCell.RowIndex];
@@ -1249,7 +1244,7 @@ namespace MsgApi
             }
         }
 
-        private void bt_Robo_Click(object sender, EventArgs e)
+        private void bt_Api_Consulta_Click(object sender, EventArgs e)
         {
 
             bt_Api_Consulta.BackColor = Color.CornflowerBlue;
@@ -1283,9 +1278,8 @@ namespace MsgApi
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             PrintDocument doc = sender as PrintDocument;
-            string docName = "Relatório MsgApi";
             Font serifFont = new System.Drawing.Font("Times New Roman", 18);
-            string title = docName;
+            string title = "Relatório MsgApi";
             SizeF size = e.Graphics.MeasureString(title, serifFont);
             float x = e.MarginBounds.Width / 2 - size.Width / 2;
             e.Graphics.DrawString(title, serifFont, new SolidBrush(System.Drawing.Color.Red),
@@ -1391,7 +1385,7 @@ namespace MsgApi
                         list_env_web.Invoke(new Action(() => list_env_web.Items.Add("Iniciando\n\n")));
                         list_env_web.Invoke(new Action(() => list_env_web.Items.Add("Iniciando WEB\n\n")));
                         OpenQA.Selenium.Support.UI.WebDriverWait wait1 = new OpenQA.Selenium.Support.UI.WebDriverWait(n_driver, TimeSpan.FromSeconds(120));
-                        OpenQA.Selenium.IWebElement _elem2 = wait1.Until(n_driver =>
+                        wait1.Until(n_driver =>
                         {
                             return n_driver.FindElement(OpenQA.Selenium.By.Id("side"));
                         });
@@ -1424,7 +1418,7 @@ namespace MsgApi
                         try
                         {
                             OpenQA.Selenium.Support.UI.WebDriverWait wait2 = new OpenQA.Selenium.Support.UI.WebDriverWait(n_driver, TimeSpan.FromSeconds(20));
-                            OpenQA.Selenium.IWebElement enviar = wait2.Until(n_driver =>
+                            wait2.Until(n_driver =>
                             {
                                 return n_driver.FindElement(OpenQA.Selenium.By.XPath("//*[@id='main']/footer/div[1]/div/span/div/div[2]/div[2]/button/span"));
                             });
@@ -1440,7 +1434,7 @@ namespace MsgApi
                             {
                                 n_driver.Navigate().GoToUrl("https://web.whatsapp.com/send?phone=+55" + dado_extra + "&text=" + msg);
                                 OpenQA.Selenium.Support.UI.WebDriverWait wait3 = new OpenQA.Selenium.Support.UI.WebDriverWait(n_driver, TimeSpan.FromSeconds(20));
-                                OpenQA.Selenium.IWebElement enviar2 = wait3.Until(n_driver =>
+                                wait3.Until(n_driver =>
                                 {
                                     return n_driver.FindElement(OpenQA.Selenium.By.XPath("//*[@id='main']/footer/div[1]/div/span/div/div[2]/div[2]/button/span"));
                                 });
@@ -1999,7 +1993,7 @@ namespace MsgApi
             bt_Api_Consulta.Text = "NETRIS-Ag. Pacientes";
             bt_Api_Consulta.TextAlign = ContentAlignment.TopRight;
             bt_Api_Consulta.UseVisualStyleBackColor = true;
-            bt_Api_Consulta.Click += new EventHandler(bt_Robo_Click);
+            bt_Api_Consulta.Click += new EventHandler(bt_Api_Consulta_Click);
             // 
             // bt_logs
             // 

@@ -158,7 +158,7 @@ namespace MsgApi.Tests
                 using (var adm = new Adm())
                 {
                     adm.Show();
-                    Ui.Answering(() => Ui.Call(adm, "bt_Robo_Click"), dialog =>
+                    Ui.Answering(() => Ui.Call(adm, "bt_Api_Consulta_Click"), dialog =>
                     {
                         if (!(dialog is Api_consulta form))
                             return;
