@@ -400,7 +400,7 @@ namespace MsgApi
             //daqui para baixo trata o bd da agenda
             string csv = System.IO.File.ReadAllText(txt_file.Text);
             csv = csv.Replace('\n', ' ');
-            bool l = false;
+            bool achou_cabecalho = false;
             string[] csvfile = csv.Split('\r');
             List<string> mensagem = new List<string>();
             string[] csvfileArray = null;
@@ -410,7 +410,7 @@ namespace MsgApi
             foreach (string s in csvfile)
             {
 
-                if (l == true)
+                if (achou_cabecalho == true)
                 {
                     if (s.Contains("Paciente,Dt. Nasc,,Sx,Pat ID,Email,Telefone,Celular,UF,Cidade,Bairro,Endereço,Complemento,,Profissão,") == false)
                     {
@@ -441,7 +441,7 @@ namespace MsgApi
 
                 if (s.Contains("Paciente,Dt. Nasc,,Sx,Pat ID,Email,Telefone,Celular,UF,Cidade,Bairro,Endereço,Complemento,,Profissão,") == true)
                 {
-                    l = true;
+                    achou_cabecalho = true;
                 }
             }
 
@@ -461,7 +461,7 @@ namespace MsgApi
                     if (texto2.Length < 25)
                     {
                         r = texto2.Split(',');
-                        l = true;
+                        achou_cabecalho = true;
                     }
                 }
 
@@ -485,15 +485,15 @@ namespace MsgApi
             // The column numbers are zero-based and come from the form, which defaults them to 7
             // for the phone and 0 for the name. A non-numeric entry throws FormatException, and a
             // value above 32767 throws OverflowException, before the file is read.
-            int c1 = Convert.ToInt16(txt_campo.Text);
-            int nom = Convert.ToInt16(txt_campo_nome.Text);
+            int col_cel = Convert.ToInt16(txt_campo.Text);
+            int col_nome = Convert.ToInt16(txt_campo_nome.Text);
             //daqui para baixo trata o bd da agenda
             string csv = System.IO.File.ReadAllText(txt_file.Text);
             // Line feeds become spaces and the text is split on carriage returns, so "A\r\nB\r\n"
             // gives "A", " B", " ". Every row after the first starts with a space, and a blank
             // line is exactly " ". A file with bare line feeds becomes a single row.
             csv = csv.Replace('\n', ' ');
-            bool l = false;
+            bool achou_cabecalho = false;
             string[] csvfile = csv.Split('\r');
             List<string> mensagem = new List<string>();
             string[] csvfileArray = null;
@@ -501,14 +501,14 @@ namespace MsgApi
             string num = "";
             // The header is written once, at the top of the error file, before the first
             // incomplete row. After that, the sentinel "#" suppresses it.
-            string z = "Paciente,Dt. Nasc,,Sx,Pat ID,Email,Telefone,Celular,UF,Cidade,Bairro,Endereço,Complemento,,Profissão,";
+            string cabecalho = "Paciente,Dt. Nasc,,Sx,Pat ID,Email,Telefone,Celular,UF,Cidade,Bairro,Endereço,Complemento,,Profissão,";
             foreach (string s in csvfile)
             {
 
                 // Rows are taken only after the first header row has been seen, so anything above
                 // it is skipped. The flag is set at the end of the loop, so the header row itself
                 // is never imported.
-                if (l == true)
+                if (achou_cabecalho == true)
                 {
                     // Later copies of the header row and the report footer lines are dropped.
                     if (s.Contains("Paciente,Dt. Nasc,,Sx,Pat ID,Email,Telefone,Celular,UF,Cidade,Bairro,Endereço,Complemento,,Profissão,") == false)
@@ -522,16 +522,16 @@ namespace MsgApi
                                 // chosen column number throws IndexOutOfRangeException and ends
                                 // the import.
                                 csvfileArray = s.Split(',');
-                                if (csvfileArray[c1] != "")
+                                if (csvfileArray[col_cel] != "")
                                 {
                                     // This removes every character except digits, ASCII letters,
                                     // the listed accented letters and whitespace.
-                                    texto = Regex.Replace(csvfileArray[nom], "[^0-9a-zA-ZéúíóáÉÚÍÓÁèùìòàÈÙÌÒÀõãñÕÃÑêûîôâÊÛÎÔÂëÿüïöäËYÜÏÖÄçÇ\\s]+?", string.Empty);
+                                    texto = Regex.Replace(csvfileArray[col_nome], "[^0-9a-zA-ZéúíóáÉÚÍÓÁèùìòàÈÙÌÒÀõãñÕÃÑêûîôâÊÛÎÔÂëÿüïöäËYÜÏÖÄçÇ\\s]+?", string.Empty);
                                     // Only digits are kept, so "(11) 98765-4321" becomes
                                     // "11987654321". Unlike the form, no "55" is added here. The
                                     // duplicate check only matches stored numbers written in the
                                     // same form.
-                                    num = Regex.Replace(csvfileArray[c1], "[^0-9]", string.Empty);
+                                    num = Regex.Replace(csvfileArray[col_cel], "[^0-9]", string.Empty);
                                     mensagem.Add(texto.Trim() + "," + num.Trim());
 
                                     validar_Cel_Nome(num.Trim(), texto.Trim());
@@ -562,8 +562,8 @@ namespace MsgApi
                                 {
                                     using (StreamWriter outputFile = new StreamWriter(Environment.CurrentDirectory + "\\ERROS\\Agenda_Csv_" + data + ".txt", true))
                                     {
-                                        if(z != "#") { outputFile.WriteLine(z); }
-                                        z = "#";
+                                        if(cabecalho != "#") { outputFile.WriteLine(cabecalho); }
+                                        cabecalho = "#";
                                         outputFile.WriteLine(s.Trim());
                                     }
                                 }
@@ -574,7 +574,7 @@ namespace MsgApi
 
                 if (s.Contains("Paciente,Dt. Nasc,,Sx,Pat ID,Email,Telefone,Celular,UF,Cidade,Bairro,Endereço,Complemento,,Profissão,") == true)
                 {
-                    l = true;
+                    achou_cabecalho = true;
                 }
             }
 

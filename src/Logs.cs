@@ -19,8 +19,8 @@ namespace MsgApi {
 			list_log.Items.Clear();
 			// The date is matched as text in the picker's short format, so log lines must write
 			// dates in the same culture format to be found.
-			string pesqLog=dpt_log.Text.ToString();
-			string pesqLog1=tb_log.Text.ToString();
+			string pesqData=dpt_log.Text;
+			string pesqTexto=tb_log.Text;
 			int contador=0;
 			if(rd_enviados.Checked) {
 				try {
@@ -35,13 +35,13 @@ namespace MsgApi {
 						// fields throws, and the catch below ends the search with a read error.
 						string[] temp=linha.Split(' ');
 
-						if(linha.Contains(pesqLog)&& linha.Contains(pesqLog1)) {
+						if(linha.Contains(pesqData)&& linha.Contains(pesqTexto)) {
 							if(temp[2].Contains("true")) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
 							}
 						}
-						if(linha.Contains(pesqLog)&& linha.Contains(pesqLog1)) {
+						if(linha.Contains(pesqData)&& linha.Contains(pesqTexto)) {
 							if(linha.Contains("OK ENVIO WEB")) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
@@ -66,13 +66,13 @@ namespace MsgApi {
 					while(!arq.EndOfStream) {
 						string linha=arq.ReadLine();
 						string[] temp=linha.Split(' ');
-						if(linha.Contains(pesqLog)&& linha.Contains(pesqLog1)) {
+						if(linha.Contains(pesqData)&& linha.Contains(pesqTexto)) {
 							if(temp[2].Contains("false")) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
 							}
 						}
-						if(linha.Contains(pesqLog)&& linha.Contains(pesqLog1)) {
+						if(linha.Contains(pesqData)&& linha.Contains(pesqTexto)) {
 							if(linha.Contains("ERRO ENVIO WEB")) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
@@ -95,10 +95,9 @@ namespace MsgApi {
 					arq=File.OpenText(caminhoLog);
 					while(!arq.EndOfStream) {
 						string linha=arq.ReadLine();
-						string[] temp=linha.Split(' ');
-						if(linha.Contains(pesqLog)) {
+						if(linha.Contains(pesqData)) {
 
-							if(linha.Contains(pesqLog1)) {
+							if(linha.Contains(pesqTexto)) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
 							}
@@ -120,9 +119,8 @@ namespace MsgApi {
 					arq=File.OpenText(caminhoLog);
 					while(!arq.EndOfStream) {
 						string linha=arq.ReadLine();
-						string[] temp=linha.Split(' ');
-						if(linha.Contains(pesqLog)) {
-							if(linha.Contains(pesqLog1)) {
+						if(linha.Contains(pesqData)) {
+							if(linha.Contains(pesqTexto)) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
 							}
@@ -143,9 +141,8 @@ namespace MsgApi {
 					list_log.Items.Add("******DATA/HORA*****CELULAR**RESPOSTA*********************************");
 					while(!arq.EndOfStream) {
 						string linha=arq.ReadLine();
-						string[] temp=linha.Split(' ');
-						if(linha.Contains(pesqLog)) {
-							if(linha.Contains(pesqLog1)) {
+						if(linha.Contains(pesqData)) {
+							if(linha.Contains(pesqTexto)) {
 								list_log.Items.Add("✔️-"+linha+"\n\r");
 								contador++;
 							}

@@ -348,9 +348,8 @@ namespace MsgApi
 
                         string[] dado_msg = element.Split('?');
                     // Prefixes 55 to the stored number, so celular is expected without it.
-                    string tel = "55" + dado_msg[0].ToString();
-                    string phone =  tel;
-                    string texto = dado_msg[1].ToString();
+                    string tel = "55" + dado_msg[0];
+                    string texto = dado_msg[1];
                     string Id = dado_msg[3];
                     // The text becomes a JSON string literal, quotes, backslashes and line breaks
                     // escaped, so the hand-built body stays valid.
@@ -398,7 +397,7 @@ namespace MsgApi
                     if (json.Contains(":true"))
                     {
                         list_env.ForeColor = Color.Black;
-                        list_env.Items.Add("✔️" + " 📱 " + "-" + response.StatusCode.ToString() + " - " + phone + "\n\n");
+                        list_env.Items.Add("✔️" + " 📱 " + "-" + response.StatusCode.ToString() + " - " + tel + "\n\n");
                         // Called only for sends the gateway accepted.
                         ConDb.db_baixa_id(Id);
                         cont++;
@@ -406,7 +405,7 @@ namespace MsgApi
                     else
                     {
                         list_env.ForeColor = Color.Black;
-                        list_env.Items.Add("❌" + " 📵 " + " - " + "Não Existe Bloqueado -" + phone + "\n\n");
+                        list_env.Items.Add("❌" + " 📵 " + " - " + "Não Existe Bloqueado -" + tel + "\n\n");
 
                             // The ERROS folder must already exist, or StreamWriter throws
                             // DirectoryNotFoundException.
@@ -422,7 +421,7 @@ namespace MsgApi
                         {
                         // dado_msg[2] is the doctor name here. In the broadcast log it is the
                         // message text.
-                        writer.WriteLine("[" + data.ToString() + "] " + response.Content.ToString() + " " + dado_msg[2].ToString() );
+                        writer.WriteLine("[" + data.ToString() + "] " + response.Content.ToString() + " " + dado_msg[2] );
 
                     }
                     list_env.Refresh();
@@ -430,9 +429,9 @@ namespace MsgApi
                     // 2 s wait before each send, the gap between requests is 5.2 s to 12.8 s plus
                     // request time.
                     Random rnd = new Random();
-                    int qtd = rnd.Next(0, 8);
+                    int indice = rnd.Next(0, 8);
                     int[] delay_array = new int[] { 3200, 4500, 5700, 6500, 7600, 8300, 9000, 10800 };
-                    int delay = delay_array[qtd];
+                    int delay = delay_array[indice];
                     await Task.Delay(delay);
                     
                     contador++;
@@ -620,9 +619,8 @@ namespace MsgApi
                     DateTime data = System.DateTime.Now;
 
                     string[] dado_msg = element.Split('?');
-                    string tel = "55" + dado_msg[0].ToString();
-                    string phone = tel;
-                    string texto = dado_msg[2].ToString();
+                    string tel = "55" + dado_msg[0];
+                    string texto = dado_msg[2];
                     string nome = dado_msg[1];
                     // Broadcasts turn each \n into \n\r where reminders keep \n; the text becomes a
                     // JSON string literal, so the hand-built body stays valid.
@@ -663,13 +661,13 @@ namespace MsgApi
                     if (json.Contains(":true"))
                     {
                         list_env.ForeColor = Color.Black;
-                        list_env.Items.Add("✔️" + "  " + "-" + response.StatusCode.ToString() + " - " + phone + "\n\n");
+                        list_env.Items.Add("✔️" + "  " + "-" + response.StatusCode.ToString() + " - " + tel + "\n\n");
                         cont++;
                     }
                     else
                     {
                         list_env.ForeColor = Color.Black;
-                        list_env.Items.Add("❌" + " - " + "Não Existe ou Bloqueado -" + phone + "\n\n");
+                        list_env.Items.Add("❌" + " - " + "Não Existe ou Bloqueado -" + tel + "\n\n");
 
                         using (StreamWriter writer = new StreamWriter(Environment.CurrentDirectory +
                             @"\ERROS\log_erro_msg.txt", true))
@@ -682,14 +680,14 @@ namespace MsgApi
                     using (StreamWriter writer = new StreamWriter(Environment.CurrentDirectory +
                         @"\log_api.txt", true))
                     {
-                        writer.WriteLine("[" + data.ToString() + "] " + response.Content.ToString() + " " + dado_msg[2].ToString() + tipo);
+                        writer.WriteLine("[" + data.ToString() + "] " + response.Content.ToString() + " " + dado_msg[2] + tipo);
 
                     }
                     list_env.Refresh();
                     Random rnd = new Random();
-                    int qtd = rnd.Next(0, 8);
+                    int indice = rnd.Next(0, 8);
                     int[] delay_array = new int[] { 3200, 4500, 5700, 6500, 7600, 8300, 9000, 10800 };
-                    int delay = delay_array[qtd];
+                    int delay = delay_array[indice];
                     await Task.Delay(delay);
 
                     contador++;
