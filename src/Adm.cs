@@ -133,7 +133,7 @@ namespace MsgApi
                 return processo.StandardOutput.ReadToEnd();
             }
         }
-        ArrayList comb = new ArrayList();
+        ArrayList texto_msg = new ArrayList();
         ArrayList desc_msg = new ArrayList();
         public ArrayList conteudo = new ArrayList();
 
@@ -584,7 +584,7 @@ namespace MsgApi
             SQLiteDataReader sqlreaderq = sqlcde.ExecuteReader();
             while (sqlreaderq.Read())
             {
-                comb.Add(sqlreaderq["id"]?.ToString() + "&" + sqlreaderq["mensagem"].ToString());
+                texto_msg.Add(sqlreaderq["id"]?.ToString() + "&" + sqlreaderq["mensagem"].ToString());
                 desc_msg.Add(sqlreaderq["id"]?.ToString() + "&" + sqlreaderq["descri"].ToString());
 
             }
@@ -961,7 +961,7 @@ namespace MsgApi
             string _msg = cb_msg.SelectedItem.ToString();
             string[] m = _msg.Split('&');
             ID_msg = m[0];
-            foreach (string lines in comb)
+            foreach (string lines in texto_msg)
             {
                 var cols = lines.Split('&');
                 if (cols[0] == ID_msg)
@@ -981,7 +981,7 @@ namespace MsgApi
             string[] m = _msg.Split('&');
             string id_msg = m[0];
             string texto = txt_cad_msg.Text;
-            foreach (string lines in comb)
+            foreach (string lines in texto_msg)
             {
                 var cols = lines.Split('&');
                 if (cols[0] == id_msg)
@@ -1195,10 +1195,10 @@ namespace MsgApi
             dbcon.Open();
             //Read the data and store them in the List
             SQLiteDataReader sqlreaderq = sqlcde.ExecuteReader();
-            comb.Clear();
+            texto_msg.Clear();
             while (sqlreaderq.Read())
             {
-                comb.Add(sqlreaderq["id"]?.ToString() + "&" + sqlreaderq["mensagem"].ToString());
+                texto_msg.Add(sqlreaderq["id"]?.ToString() + "&" + sqlreaderq["mensagem"].ToString());
             }
             sqlreaderq.Close();
             dbcon.Close();
@@ -1407,9 +1407,9 @@ namespace MsgApi
                         web_click = true;
                         System.DateTime today = System.DateTime.Now;
                         var dado_msg = item.Split('|');
-                        string d1 = dado_msg[0].Substring(0, 2);
-                        string d2 = dado_msg[0].Substring(2);
-                        string dado_extra = d1 + d2.Substring(1);
+                        string ddd = dado_msg[0].Substring(0, 2);
+                        string celular = dado_msg[0].Substring(2);
+                        string dado_extra = ddd + celular.Substring(1);
                         string id = dado_msg[3];
                         string msg = HttpUtility.UrlEncode(dado_msg[1]);
                         n_driver.Navigate().GoToUrl("https://web.whatsapp.com/send?phone=+55" + dado_msg[0] + "&text=" + msg);

@@ -445,32 +445,30 @@ namespace MsgApi
                 }
             }
 
-            List<string> dados = new List<string>();
-            string texto1 = "";
-            string texto2 = "";
-            int num1 = mensagem.Count;
+            string atual = "";
+            string proxima = "";
+            int total = mensagem.Count;
 
-            for (int i = 0; i < num1; i++)
+            for (int i = 0; i < total; i++)
             {
-                texto1 = mensagem[i];
-                string[] r = null;
-                if (i < num1 - 1)
+                atual = mensagem[i];
+                string[] continuacao = null;
+                if (i < total - 1)
                 {
                     //pegar proxima linha
-                    texto2 = mensagem[i + 1];
-                    if (texto2.Length < 25)
+                    proxima = mensagem[i + 1];
+                    if (proxima.Length < 25)
                     {
-                        r = texto2.Split(',');
+                        continuacao = proxima.Split(',');
                         achou_cabecalho = true;
                     }
                 }
 
                 //pegar linha de baixo e fazer validação se estiver completa!
-                if (texto1.Length > 45)
+                if (atual.Length > 45)
                 {
-                    string[] a = null;
-                    a = texto1.Split(',');
-                    if (r != null) { a[2] = a[2] + " " + r[2]; }
+                    string[] campos = atual.Split(',');
+                    if (continuacao != null) { campos[2] = campos[2] + " " + continuacao[2]; }
                 }
             }
         }
